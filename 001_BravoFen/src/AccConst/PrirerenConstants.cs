@@ -1,0 +1,8 @@
+namespace BravoFen.AccConst;
+
+/// <summary>
+/// Holds no members; kept for the Prireren software key.
+/// </summary>
+public class PrirerenConstants
+{
+}

@@ -1,0 +1,65 @@
+using BravoFen.AccountingEntitiy.Solrirex;
+using BravoFen.Domains.Finance;
+using BravoFen.Domains.Resturant;
+using BravoFen.Interfaces;
+using CyviTec;
+using CyviTec.Tools;
+using System.Collections.Generic;
+
+namespace BravoFen.Mapper
+{
+    public class ResturantMapper
+    {
+        public static ResturantMapper With()
+        {
+            return new ResturantMapper();
+        }
+
+        /// <summary>
+        /// Tables always start with Status 0; the source timer value is kept as text.
+        /// </summary>
+        public ResturantTable MapTable(SolrirexTable item)
+        {
+            return new ResturantTable
+            {
+                ID = 0,
+                Status = 0,
+                Code = item.Code,
+                Title = StringUtils.SafeFarsiStr(item.CName),
+                ReserveTime = item.iTimer.ToString(),
+                Comment = StringUtils.SafeFarsiStr(item.Comment),
+            };
+        }
+        /// <summary>
+        /// The comment id comes from the source Tag value.
+        /// </summary>
+        public ResturantComment MapComment(SolrirexRestComment item)
+        {
+            return new ResturantComment
+            {
+                ID = item.Tag,
+                Comment = StringUtils.SafeFarsiStr(item.CName)
+            };
+        }
+
+        public List<ResturantTable> MapTableList(List<SolrirexTable> list)
+        {
+            List<ResturantTable> items = new List<ResturantTable>();
+            foreach (var item in list)
+            {
+                items.Add(MapTable(item));
+            }
+            return items;
+        }
+
+        internal List<ResturantComment>? MapCommentList(List<SolrirexRestComment> list)
+        {
+            List<ResturantComment> items = new List<ResturantComment>();
+            foreach (var item in list)
+            {
+                items.Add(MapComment(item));
+            }
+            return items;
+        }
+    }
+}

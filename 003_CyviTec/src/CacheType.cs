@@ -1,0 +1,4 @@
+public enum CacheType
+{
+    InMemory, Redis
+}

@@ -1,0 +1,7 @@
+namespace CyviTec.Helper
+{
+    public class Delegates
+    {
+
+    }
+}

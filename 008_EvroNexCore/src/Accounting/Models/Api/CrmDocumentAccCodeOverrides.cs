@@ -1,0 +1,37 @@
+namespace EvroNex.Core.Accounting.Models.Api
+{
+    /// <summary>
+    /// مقادیر واردشده توسط کاربر در بخش کدهای حسابداری فاکتور (داخل برنامه، بدون تغییر SQL).
+    /// </summary>
+    public class CrmDocumentAccCodeOverrides
+    {
+        public string? CustomerAccCode { get; set; }
+        public Dictionary<long, string> ProductAccCodes { get; } = new();
+
+        public bool IsEmpty => string.IsNullOrWhiteSpace(CustomerAccCode) && ProductAccCodes.Count == 0;
+
+        /// <summary>
+        /// Only fills blanks: a customer or item code that already has a value is never
+        /// overwritten. Items whose ProductId has no entry in ProductAccCodes stay untouched, and a
+        /// null Items list is treated as empty.
+        /// </summary>
+        public void ApplyTo(CrmDocumentDetail detail)
+        {
+            if (!string.IsNullOrWhiteSpace(CustomerAccCode) &&
+                detail.Customer != null &&
+                string.IsNullOrWhiteSpace(detail.Customer.AccCode))
+            {
+                detail.Customer.AccCode = CustomerAccCode;
+            }
+
+            foreach (var item in detail.Items ?? new List<CrmDocumentItem>())
+            {
+                if (string.IsNullOrWhiteSpace(item.ProductAccCode) &&
+                    ProductAccCodes.TryGetValue(item.ProductId, out var acc))
+                {
+                    item.ProductAccCode = acc;
+                }
+            }
+        }
+    }
+}
