@@ -16,7 +16,7 @@ namespace GaldaTec.ViewModels.DalleVan
         public string msg { get; set; }
 
         public string Remote { get; set; }
-        String Demo { get; set; }
+        public String Demo { get; set; }
         public int HaveNews { get; set; }
         public int CountPayLock { get; set; }
         public int CountPay { get; set; }

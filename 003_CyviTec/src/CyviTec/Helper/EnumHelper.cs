@@ -10,7 +10,7 @@ namespace CyviTec.Helper
         public static string GetEnumDescription(Enum enumVal)
         {
             var enumString = enumVal.ToString();
-            var attr = enumVal.GetType().GetMember(enumString)[0].GetCustomAttribute<DescriptionAttribute>();
+            var attr = enumVal.GetType().GetMember(enumString).FirstOrDefault()?.GetCustomAttribute<DescriptionAttribute>();
             if (attr != null)
             {
                 return attr.Description;

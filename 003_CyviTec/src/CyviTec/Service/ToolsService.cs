@@ -32,7 +32,7 @@ namespace CyviTec.Service
             try
             {
                 string uri = $"api/Tools/GetLocation/{level}/{parent}";
-                ResultApi<List<LocateView>> result = await _rest.RunService<List<LocateView>>(RESTType.GET, uri, null, "http://app.locations.example/");
+                ResultApi<JObject> result = await _rest.RunService<JObject>(RESTType.GET, "http://app.locations.example/", uri, null);
                 if (result.IsSuccess)
                 {
                     JObject data = JObject.Parse(result.Result.ToString());
@@ -85,11 +85,11 @@ namespace CyviTec.Service
             try
             {
                 string uri = $"api/Tools/GetLocation/-1/{id}";
-                ResultApi<LocateView> result = await _rest.RunService<LocateView>(RESTType.GET, uri, null, "http://app.locations.example/");
-                if (result.StatusCode == 0)
+                ResultApi<JObject> result = await _rest.RunService<JObject>(RESTType.GET, "http://app.locations.example/", uri, null);
+                if (result.IsSuccess)
                 {
                     var res1 = JsonConvert.DeserializeObject<ResponseApi<LocateView>>(result.Result.ToString());
-                    locations = JsonConvert.DeserializeObject<LocateView>(res1.FetchData.ToString());
+                    locations = res1.FetchData;
                     response.HasError = false;
                     response.FetchData = locations;
                 }
@@ -182,7 +182,7 @@ namespace CyviTec.Service
         {
             ResponseApi<string> response = new ResponseApi<string>();
          
-            ResultApi<string> result = await _rest.PostMultiPart<string>("api/v1/Media/Upload", content, "");
+            ResultApi<string> result = await _rest.PostMultiPart<string>("api/v1/Media/Upload", content, baseurl);
             if (result.IsSuccess)
             {
                 

@@ -32,7 +32,7 @@ namespace GaldaTec.SupportHelper
 
 		#endregion
 		/// <summary>
-		/// Must run before allSettings is read, because it stays null until then. A second call
+		/// Must run before allSettings is read, because it holds no DalleVanURL until then. A second call
 		/// replaces the value without any locking.
 		/// </summary>
 		public static void Init(AllSettings _allSettings)
@@ -235,8 +235,8 @@ namespace GaldaTec.SupportHelper
 		public const string SoftwareASA = "ASA ";
 		
 		/// <summary>
-		/// Null until Init is called.
+		/// Empty (no DalleVanURL) until Init is called.
 		/// </summary>
-		public static AllSettings allSettings = null;
+		public static AllSettings allSettings = new AllSettings();
     }
 }
