@@ -68,7 +68,7 @@ namespace BravoFen
         {
             if (Connection.State == ConnectionState.Open)
             {
-                await this.Connection.CloseAsync();
+                this.Connection.Close();
             }
         }
 

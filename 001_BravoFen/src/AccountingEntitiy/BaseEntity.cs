@@ -1,9 +1,7 @@
-using JDataBaseLibrery;
 using BravoFen.AccountingEntitiy.Solrirex;
 using BravoFen.AccountingEntitiy.SolrirexPlus.DAL;
 using BravoFen.AccountingEntitiy.Prireren;
 using BravoFen.Model;
-using BravoFen.Tools;
 using CyviTec.Helper;
 using CyviTec.Tools;
 using Microsoft.EntityFrameworkCore;

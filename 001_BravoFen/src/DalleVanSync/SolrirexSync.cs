@@ -1,6 +1,4 @@
 using BravoFen.Domains.Accounts;
-using BravoFen.Domains.Finance;
-using BravoFen.Domains.Other.Visitors;
 using BravoFen.Domains.Products;
 using BravoFen.Mapper;
 using BravoFen.DalleVanSync;
@@ -8,7 +6,6 @@ using CyviTec;
 using CyviTec.Tools;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
-using System.Runtime.Intrinsics.Arm;
 using System.Security.AccessControl;
 
 namespace BravoFen.DalleVanSync

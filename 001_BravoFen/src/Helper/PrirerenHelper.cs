@@ -94,8 +94,8 @@ public class PrirerenHelper
             entities.Add(map(result));
         }
 
-        await result.CloseAsync();
-        await result.DisposeAsync();
+        result.Close();
+        result.Dispose();
         command.Connection?.Close();
         return entities;
     }

@@ -107,8 +107,8 @@ public class SolrirexPlusHelper : IDisposable
             {
                 entities.Add(map(result));
             }
-            await result.CloseAsync();
-            await result.DisposeAsync();
+            result.Close();
+            result.Dispose();
             // The reader is closed before the connection, and the context is disposed in finally
             // even if the map function throws.
             command.Connection?.Close();

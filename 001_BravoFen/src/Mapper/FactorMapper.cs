@@ -2,7 +2,6 @@ using BravoFen.Domains.Accounts;
 using CyviTec;
 using CyviTec.Tools;
 using BravoFen.AccountingEntitiy.Solrirex;
-using BravoFen.Interfaces;
 
 namespace BravoFen.Mapper
 {

@@ -1,7 +1,5 @@
 using BravoFen.AccountingEntitiy.Solrirex;
-using BravoFen.Domains.Finance;
 using BravoFen.Domains.Resturant;
-using BravoFen.Interfaces;
 using CyviTec;
 using CyviTec.Tools;
 using System.Collections.Generic;
@@ -39,6 +37,20 @@ namespace BravoFen.Mapper
             {
                 ID = item.Tag,
                 Comment = StringUtils.SafeFarsiStr(item.CName)
+            };
+        }
+
+        /// <summary>
+        /// The bank account comes out as Tafsili-Moeen-Kol; a null setting gives null.
+        /// </summary>
+        public ResturantSetting MapResturantSetting(AccountingEntitiy.Solrirex.DAL.tbl_ResturantSetting item)
+        {
+            if (item == null) return null;
+            return new ResturantSetting
+            {
+                ID = item.ID,
+                DefaultBankCode = $"{item.Bank_T}-{item.Bank_M}-{item.Bank_K}",
+                ServicePercent = item.PService,
             };
         }
 

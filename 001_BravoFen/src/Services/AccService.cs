@@ -25,21 +25,21 @@ namespace BravoFen.Services
         {
             // Code 6 means a supported package with no such record; code 2 means SoftwareName
             // matched no known package.
-            if (DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 var result = await SolrirexPlusAccSetting.With(DbConnection)
                                                         .FetchAccUsers();
 
                 return result;
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var result = await SolrirexAccSetting.With(DbConnection)
                                                     .FetchAccUsers();
 
                 return result;
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 return GetErrorReturn<List<AccUser>>(6, true, "حساب پیدا نشد");
             }
@@ -52,21 +52,19 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<ResponseAcc<AccUser>> FetchAccUserAsync(int id)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 var result = await SolrirexPlusAccSetting.With(DbConnection)
                                                         .FetchAccUser(id);
 
                 return result;
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var result = await SolrirexAccSetting.With(DbConnection)
                                                     .FetchAccUsers();
 
-                // This reads result.Response without checking result.HasError first, so it depends
-                // on Response being non-null whenever the fetch fails.
-                var item = result.Response.FirstOrDefault(x => x.ID == id);
+                var item = result.Response?.FirstOrDefault(x => x.ID == id);
                 if (item is not null)
                 {
                     return GetSuccessReturn(item);
@@ -74,7 +72,7 @@ namespace BravoFen.Services
 
                 return GetErrorReturn<AccUser>(6, true, "پیدا نشد");
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 return GetErrorReturn<AccUser>(6, true, "حساب پیدا نشد");
             }
@@ -87,14 +85,14 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<bool> CheckAccUserAsync(int id)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 var response = await SolrirexPlusAccSetting.With(DbConnection)
                                                            .FetchAccUser(id);
 
                 return !response.HasError;
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var result = await SolrirexAccSetting.With(DbConnection)
                                                     .FetchAccUsers();
@@ -106,7 +104,7 @@ namespace BravoFen.Services
                 var item = result.Response.FirstOrDefault(x => x.ID == id);
                 return item is not null;
             }
-            else return DbConnection.SoftwareName == ProgramApplicationName.Prireren ? true : false;
+            else return DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn ? true : false;
         }
         #endregion 
     }

@@ -51,7 +51,7 @@ namespace BravoFen.Services
                 // number.
                 if (code.Contains("-"))
                 {
-                    code = code.Split("-")[0];
+                    code = code.Split('-')[0];
                 }
                 ret = await PrirerenAccount.With(DbConnection).GetAccount(Convert.ToInt64(code));
                 if (ret == null)

@@ -22,20 +22,20 @@ namespace BravoFen.Services
 
         public async Task<ResponseAcc<Category>> Fetch(string query)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var result = await SolrirexCategory.With(DbConnection)
                                                   .Fetch(query);
 
                 return result;
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 // Prireren has no lookup by code here, so the full category list is loaded and
                 // searched for an exact Code match with query.
                 var list = await PrirerenCategory.With(DbConnection)
                                               .FetchList(PrirerenCode.With(DbConnection)
-                                                                  .GetStrCode(EntitiyName.Category));
+                                                                  .GetStrCode(PrirerenCode.Category));
                 // Both conditions run the same search; the pattern match also binds the match as
                 // Category for the success return.
                 if (list.FirstOrDefault(x => x.Code == query) is not null &&
@@ -50,14 +50,14 @@ namespace BravoFen.Services
 
         public async Task<ResponseAcc<int>> InsertGroup(string name, bool isService)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var result = await SolrirexCategory.With(DbConnection)
                                                   .InsertGroup(name, isService);
 
                 return result;
             }
-            else  if (DbConnection.SoftwareName == ProgramApplicationName.Prireren || DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            else  if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn || DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 return GetErrorReturn<int>(4, true, "تابع پیاده سازی نشده");
             }
@@ -70,7 +70,7 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<ResponseAcc<List<Category>>> FetchList(string query)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var solrirexCategories = await SolrirexCategory.With(DbConnection)
                                                         .FetchList();
@@ -80,14 +80,14 @@ namespace BravoFen.Services
                                                                        .ToList());
                 return GetSuccessReturn(result);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 var categories = await PrirerenCategory.With(DbConnection)
                                                     .FetchList(PrirerenCode.With(DbConnection)
-                                                                  .GetStrCode(EntitiyName.Category));
+                                                                  .GetStrCode(PrirerenCode.Category));
                 return GetSuccessReturn(categories);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 // The SolrirexPlus helper is disposable, so the using declaration releases it when
                 // the method returns.

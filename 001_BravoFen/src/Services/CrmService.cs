@@ -24,7 +24,7 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<ResponseAcc<List<CustomersByFactor>>> FetchCustomersByFactor(CustomersByFactorParameters customersByFactor)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 return await BrateRio.With(DbConnection).FetchCustomersByFactor(customersByFactor);
             }

@@ -30,11 +30,11 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<bool> TestConnect(string connection)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 return await PrirerenHelper.With(connection).TestConnection();
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 using (var helper = SolrirexPlusHelper.With(connection))
                 {
@@ -50,7 +50,7 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<ResponseAcc<DataTable>> RunQuery(string query)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 // A separate instance is kept so its HasError can be read after Select. The static
                 // With form on the Prireren branch leaves nothing to inspect.
@@ -62,12 +62,12 @@ namespace BravoFen.Services
                 }
                 return GetErrorReturn<DataTable>(0, true, jDataBase.HasError);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 var result = await JDataBase.With(DbConnection.AbslouteConnection).Select(query);
                 return GetSuccessReturn(result);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Other)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameOther)
             {
                 var jDataBase = new JDataBase(DbConnection.AbslouteConnection);
                 var result = await jDataBase.Select(query);
@@ -85,7 +85,7 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<ResponseAcc<List<T>>> RunQueryAsync<T>(string query)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var jDataBase = new JDataBase(DbConnection.AbslouteConnection);
                 var result = await jDataBase.SelectToList<T>(query);
@@ -95,12 +95,12 @@ namespace BravoFen.Services
                 }
                 return GetErrorReturn<List<T>>(0, true, jDataBase.HasError);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 var result = await JDataBase.With(DbConnection.AbslouteConnection).SelectToList<T>(query);
                 return GetSuccessReturn(result);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Other)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameOther)
             {
                 var jDataBase = new JDataBase(DbConnection.AbslouteConnection);
                 var result = await jDataBase.SelectToList<T>(query);
@@ -119,7 +119,7 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<ResponseAcc<bool>> ExecuteQuery(string query)
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 var jDataBase = new JDataBase(DbConnection.AbslouteConnection);
                 var result = await jDataBase.ExecuteQuery(query);
@@ -129,12 +129,12 @@ namespace BravoFen.Services
                 }
                 return GetErrorReturn<bool>(0, true, jDataBase.HasError);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 var result = await JDataBase.With(DbConnection.AbslouteConnection).ExecuteQuery(query);
                 return GetSuccessReturn(result);
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Other)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameOther)
             {
                 var jDataBase = new JDataBase(DbConnection.AbslouteConnection);
                 var result = await jDataBase.ExecuteQuery(query);
@@ -153,15 +153,15 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<bool> TestConnect()
         {
-            if (DbConnection.SoftwareName == ProgramApplicationName.Solrirex)
+            if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
                 return await JDataBase.With(DbConnection.AbslouteConnection).TestConnection();
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.Prireren)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
                 return await PrirerenHelper.With(DbConnection.AbslouteConnection).TestConnection();
             }
-            else if (DbConnection.SoftwareName == ProgramApplicationName.SolrirexPlus)
+            else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirexPlus)
             {
                 using (var helper = SolrirexPlusHelper.With(DbConnection.AbslouteConnection))
                 {
@@ -185,7 +185,7 @@ namespace BravoFen.Services
                 softname = "Other";
             }
             var result = new List<KeyValue>();
-            if (softname == ProgramApplicationName.Solrirex)
+            if (softname == AccConstants.SoftWareNameSolrirex)
             {
                 // Solrirex keeps each fiscal year as a folder under this path. For example, a
                 // folder named 1400 becomes Key "1400" and Value "db_1400".
@@ -214,7 +214,7 @@ namespace BravoFen.Services
                 }
                 return result;
             }
-            else if (softname == ProgramApplicationName.SolrirexPlus)
+            else if (softname == AccConstants.SoftWareNameSolrirexPlus)
             {
                 // Any failure while reading years is logged and swallowed, so the caller gets
                 // whatever was added before the error, possibly an empty list.
@@ -244,7 +244,7 @@ namespace BravoFen.Services
                 }
                 return result;
             }
-            else if (softname == ProgramApplicationName.Prireren || softname == ProgramApplicationName.Other)
+            else if (softname == AccConstants.SoftWareNameSoakn || softname == AccConstants.SoftWareNameOther)
             {
                 // The SqlConnection work is synchronous, so it runs on a pool thread to keep the
                 // caller from blocking.

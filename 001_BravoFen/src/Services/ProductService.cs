@@ -2,7 +2,6 @@ using BravoFen.AccountingEntitiy.Solrirex;
 using BravoFen.AccountingEntitiy.Prireren;
 using BravoFen.AccountingEntitiy.SolrirexPlus;
 using BravoFen.Domains.Products;
-using BravoFen.Exceptions;
 using BravoFen.Model;
 using BravoFen.Mapper;
 using BravoFen.AccountingEntitiy.SolrirexPlus.DAL;

@@ -1,6 +1,5 @@
 using BravoFen.AccountingEntitiy.Solrirex;
 using BravoFen.Domains.Resturant;
-using BravoFen.Exceptions;
 using BravoFen.Mapper;
 using BravoFen.Model;
 

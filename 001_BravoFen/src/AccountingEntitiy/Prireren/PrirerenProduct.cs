@@ -71,23 +71,23 @@ namespace BravoFen.AccountingEntitiy.Prireren
             // Returns an empty string when the id is null or not positive; an id with no matching
             // row throws a null reference instead.
             p.UnitMain = volId1 > 0 ? sp.CountVolumes.FirstOrDefault(t => t.CID == volId1).Cname : "";
-            p.Equal = Convert.ToDouble(System.Math.Round((decimal)x.Equal, 2));
+            p.Equal = Convert.ToDouble(System.Math.Round((decimal)(x.Equal ?? 0m), 2));
             p.Description = x.Other;
             // Prices round to whole units with banker's rounding, so 12.5 becomes 12 and 13.5
             // becomes 14; the rates below keep two decimals.
-            p.Price1 = System.Math.Round((decimal)x.Price_1);
-            p.Price2 = System.Math.Round((decimal)x.Price_2);
-            p.Price3 = System.Math.Round((decimal)x.Price_3);
-            p.Price4 = System.Math.Round((decimal)x.Price_4);
+            p.Price1 = System.Math.Round((decimal)(x.Price_1 ?? 0m));
+            p.Price2 = System.Math.Round((decimal)(x.Price_2 ?? 0m));
+            p.Price3 = System.Math.Round((decimal)(x.Price_3 ?? 0m));
+            p.Price4 = System.Math.Round((decimal)(x.Price_4 ?? 0m));
             p.Price5 = System.Math.Round((decimal)x.Price_5);
             p.Country = x.Country;
-            p.VatPercent = System.Math.Round((decimal)x.VATPercent, 2);
+            p.VatPercent = System.Math.Round((decimal)(x.VATPercent ?? 0m), 2);
             // Inverts the flag: a row that is not Visible becomes Active 1, and since FetchList
             // keeps only such rows, Active is always 1 here.
             p.Active = (short)(x.Visible ? 0 : 1);
             p.OrderPoint = Convert.ToDouble((object)x.OrderPoint);
-            p.TaxPercent = System.Math.Round((decimal)x.AvarezPercent, 2);
-            p.Discount1 = System.Math.Round((decimal)x.DiscontPer, 2);
+            p.TaxPercent = System.Math.Round((decimal)(x.AvarezPercent ?? 0m), 2);
+            p.Discount1 = System.Math.Round((decimal)(x.DiscontPer ?? 0m), 2);
             p.UnitSub = volId2 > 0 ? sp.CountVolumes.FirstOrDefault(t => t.CID == volId2).Cname : "";
             p.DealTasviehDays = x.TasvieDate;
             return p;

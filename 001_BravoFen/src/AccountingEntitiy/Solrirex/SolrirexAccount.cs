@@ -4,9 +4,6 @@ using BravoFen.AccountingEntitiy.Solrirex.Validation;
 using BravoFen.Domains.Accounts;
 using BravoFen.Model;
 using CyviTec.Tools;
-using CyviTec.Tools.Extensions;
-using BravoFen.PersianDateTime;
-using BravoFen.Utilites.Tools;
 
 namespace BravoFen.AccountingEntitiy.Solrirex
 {

@@ -234,7 +234,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex
 
 
         /// <summary>
-        /// Returns MAX+1 from tbl_Document, 2 only when no row comes back, and -1 on any exception.
+        /// Returns MAX+1 from tbl_Document, 2 when the table is empty, and -1 on any exception.
         /// </summary>
         public async Task<int> GetNewDocumentNumber()
         {
@@ -242,7 +242,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex
             {
                 var sqlCommand = "SELECT  max([Sanad_Num])+1 as NewNum  FROM tbl_Document";
                 var data = await db.Select(sqlCommand);
-                if (data.Rows.Count > 0)
+                if (data.Rows.Count > 0 && data.Rows[0]["NewNum"] != DBNull.Value)
                     return Convert.ToInt32(data.Rows[0]["NewNum"]);
 
                 return 2;
@@ -263,7 +263,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         {
             // The gross total is the sum of Price × Tedad over all lines, e.g. 2 × 150000 + 1 ×
             // 80000 = 380000.
-            var sum = factors.Sum(x => x.Price * x.Tedad);
+            var sum = factors.Sum(x => x.Price * (double)x.Tedad);
             var factor = factors.ToList()[0];
             var query = "";
             try

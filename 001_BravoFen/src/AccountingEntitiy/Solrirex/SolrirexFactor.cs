@@ -2,7 +2,6 @@ using BravoFen.AccountingEntitiy.Solrirex.DAL;
 using BravoFen.Domains.Factors;
 using BravoFen.Model;
 using BravoFen.Model.Filters;
-using CyviTec.Enums;
 using CyviTec.Tools;
 using System;
 using System.Collections.Generic;
@@ -568,7 +567,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex
                     document.Remain = 0;
                     document.CostCenterCode = 0;
                     query += document.Insert() + ";\n";
-                    query += InsertFactorField(factor.Factor_Num , TitleCode, factor.Sanad_Num + 1) + "\n";
+                    query += InsertFactorField(factor.Factor_Num , factor.TitleCode, factor.Sanad_Num + 1) + "\n";
                 }
 
                 if (factorHead.CostTruckValue > 0)
@@ -938,7 +937,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex
                     document.Remain = 0;
                     document.CostCenterCode = 0;
                     query += document.Insert() + ";\n";
-                    query += InsertFactorField(factor.Factor_Num , TitleCode, factor.Sanad_Num + 1) + "\n";
+                    query += InsertFactorField(factor.Factor_Num , factor.TitleCode, factor.Sanad_Num + 1) + "\n";
                 }
                 if (transCode != "0-0-0")
                 {

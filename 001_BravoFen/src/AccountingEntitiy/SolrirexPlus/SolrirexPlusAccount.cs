@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
-using JDataBaseLib.JDataBase;
 using BravoFen.AccountingEntitiy.Solrirex;
 using BravoFen.AccountingEntitiy.Solrirex.DAL;
 using BravoFen.AccountingEntitiy.Solrirex.Validation;

@@ -239,7 +239,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
         {
             var connection = solrirexSoftDBContext.Database.GetDbConnection();
             if (connection.State != ConnectionState.Open) await connection.OpenAsync();
-            await using var command = connection.CreateCommand();
+            using var command = connection.CreateCommand();
             // sequenceName is put into the SQL text as-is, so only the fixed sequence names used
             // in this class are passed in.
             command.CommandText = $"SELECT NEXT VALUE FOR [{sequenceName}]";
@@ -399,7 +399,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
             if (string.IsNullOrWhiteSpace(factorNumsCsv) || factorNumsCsv == "-100000" || strhCode <= 0) return dt;
             if (!int.TryParse(DbConnection?.YearCode, out int yearCode)) return dt;
 
-            List<long> factorNums = factorNumsCsv.Split(',', StringSplitOptions.RemoveEmptyEntries)
+            List<long> factorNums = factorNumsCsv.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(x => long.TryParse(x.Trim(), out long n) ? n : 0)
                 .Where(x => x > 0).Distinct().ToList();
             if (factorNums.Count == 0) return dt;
@@ -442,7 +442,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
         public async Task<bool> UpdateTransfareStrhAsync(string factorNumsCsv)
         {
             if (string.IsNullOrWhiteSpace(factorNumsCsv) || !int.TryParse(DbConnection?.YearCode, out int yearCode)) return false;
-            List<long> factorNums = factorNumsCsv.Split(',', StringSplitOptions.RemoveEmptyEntries)
+            List<long> factorNums = factorNumsCsv.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(x => long.TryParse(x.Trim(), out long n) ? n : 0)
                 .Where(x => x > 0).Distinct().ToList();
             if (factorNums.Count == 0) return false;
@@ -692,7 +692,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
                     .Select(x => new { x.Kol, x.Moeen, x.FirstTafsili, x.SecondTafsili, x.Hcode })
                     .ToListAsync();
                 foreach (var h in hRows)
-                    _hcodeCache.TryAdd((h.Kol, h.Moeen, h.FirstTafsili, h.SecondTafsili), h.Hcode ?? string.Empty);
+                    if (!_hcodeCache.ContainsKey((h.Kol, h.Moeen, h.FirstTafsili, h.SecondTafsili))) _hcodeCache.Add((h.Kol, h.Moeen, h.FirstTafsili, h.SecondTafsili), h.Hcode ?? string.Empty);
             }
 
             foreach (var result in results)

@@ -1,5 +1,4 @@
 using BravoFen.AccountingEntitiy.SolrirexPlus.DAL;
-using BravoFen.Interfaces;
 using Microsoft.EntityFrameworkCore;
 
 namespace BravoFen.AccountingEntitiy.SolrirexPlus;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Threading.Tasks;
 using BravoFen.AccountingEntitiy.SolrirexPlus.DAL;
 using BravoFen.Domains.Products;
-using BravoFen.Interfaces;
 using BravoFen.Model;
 using CyviTec.Tools;
 using Microsoft.Data.SqlClient;
@@ -61,10 +60,10 @@ public class SolrirexPlusInventory : BaseEntity
 
             Inventory item = null;
 
-            await using (var connection = new SqlConnection(DbConnection.AbslouteConnection))
+            using (var connection = new SqlConnection(DbConnection.AbslouteConnection))
             {
                 await connection.OpenAsync();
-                await using (var cmd = new SqlCommand(sql, connection) { CommandType = CommandType.Text })
+                using (var cmd = new SqlCommand(sql, connection) { CommandType = CommandType.Text })
                 {
                     cmd.Parameters.AddWithValue("@yearCode", yearCode);
                     cmd.Parameters.AddWithValue("@storeCode", strhCode);
@@ -72,7 +71,7 @@ public class SolrirexPlusInventory : BaseEntity
                     // whose code is empty.
                     cmd.Parameters.AddWithValue("@goodCode", goodCode ?? string.Empty);
 
-                    await using (var reader = await cmd.ExecuteReaderAsync())
+                    using (var reader = await cmd.ExecuteReaderAsync())
                     {
                         if (await reader.ReadAsync())
                         {
@@ -131,15 +130,15 @@ public class SolrirexPlusInventory : BaseEntity
                       AND F.GoodsCode <> '0'
                     GROUP BY F.GoodsCode";
 
-            await using (var connection = new SqlConnection(DbConnection.AbslouteConnection))
+            using (var connection = new SqlConnection(DbConnection.AbslouteConnection))
             {
                 await connection.OpenAsync();
-                await using (var cmd = new SqlCommand(sql, connection) { CommandType = CommandType.Text })
+                using (var cmd = new SqlCommand(sql, connection) { CommandType = CommandType.Text })
                 {
                     cmd.Parameters.AddWithValue("@yearCode", yearCode);
                     cmd.Parameters.AddWithValue("@storeCode", storeCode);
 
-                    await using (var reader = await cmd.ExecuteReaderAsync())
+                    using (var reader = await cmd.ExecuteReaderAsync())
                     {
                         while (await reader.ReadAsync())
                         {
@@ -150,9 +149,9 @@ public class SolrirexPlusInventory : BaseEntity
                                 Value = reader["Mojody"] is DBNull ? 0m : Convert.ToDecimal(reader["Mojody"])
                             });
                         }
-                        // The await using blocks would dispose the connection anyway; closing here
+                        // The using blocks would dispose the connection anyway; closing here
                         // comes before the early return.
-                        await connection.CloseAsync();
+                        connection.Close();
                         responseAcc.Response = products;
                         return responseAcc;
                     }

@@ -717,7 +717,7 @@ public class SolrirexPlusPayment : BaseEntity
             await connection.OpenAsync();
         }
 
-        await using var command = connection.CreateCommand();
+        using var command = connection.CreateCommand();
         command.CommandText = $"SELECT NEXT VALUE FOR [{sequenceName}]";
         // The command is enlisted in the context's current transaction, if there is one. Without
         // it, the command would run outside the transaction that SavePaymentAsync opened.

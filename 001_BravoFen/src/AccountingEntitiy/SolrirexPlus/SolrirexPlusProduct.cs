@@ -1,5 +1,4 @@
 using BravoFen.AccountingEntitiy.SolrirexPlus.DAL;
-using BravoFen.Domains.Contacts;
 using BravoFen.Domains.Products;
 using BravoFen.Model;
 using CyviTec.Tools;

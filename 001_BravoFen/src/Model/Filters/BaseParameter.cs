@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text;
-using System.Text.Json.Serialization;
 
 namespace BravoFen.Model.Filters
 {

@@ -197,21 +197,21 @@ namespace BravoFen.AccountingEntitiy.Prireren.DAL
 
                 // Index names must stay exactly as they exist in the database so a generated model
                 // or migration matches the schema.
-                entity.HasIndex(e => e.Bcode, "NonClusteredIndex-20180114-111204");
+                entity.HasIndex(e => e.Bcode).HasName("NonClusteredIndex-20180114-111204");
 
-                entity.HasIndex(e => e.IsBase, "NonClusteredIndex-20180114-111226");
+                entity.HasIndex(e => e.IsBase).HasName("NonClusteredIndex-20180114-111226");
 
-                entity.HasIndex(e => e.IsMoeen, "NonClusteredIndex-20180114-111237");
+                entity.HasIndex(e => e.IsMoeen).HasName("NonClusteredIndex-20180114-111237");
 
-                entity.HasIndex(e => e.IsTafzili, "NonClusteredIndex-20180114-111244");
+                entity.HasIndex(e => e.IsTafzili).HasName("NonClusteredIndex-20180114-111244");
 
-                entity.HasIndex(e => e.KBID, "NonClusteredIndex-20180114-111254");
+                entity.HasIndex(e => e.KBID).HasName("NonClusteredIndex-20180114-111254");
 
-                entity.HasIndex(e => e.MBID, "NonClusteredIndex-20180114-111302");
+                entity.HasIndex(e => e.MBID).HasName("NonClusteredIndex-20180114-111302");
 
                 // Composite index on KBID then MBID; it serves filters on KBID alone or on both,
                 // not on MBID alone.
-                entity.HasIndex(e => new { e.KBID, e.MBID }, "NonClusteredIndex-20180114-111312");
+                entity.HasIndex(e => new { e.KBID, e.MBID }).HasName("NonClusteredIndex-20180114-111312");
 
                 entity.Property(e => e.BDaste).HasMaxLength(20);
 
@@ -339,9 +339,9 @@ namespace BravoFen.AccountingEntitiy.Prireren.DAL
                 entity.HasKey(e => e.Bid)
                     .HasName("PK_MojodiKala");
 
-                entity.HasIndex(e => e.FanyNo, "NonClusteredIndex-20180114-114728");
+                entity.HasIndex(e => e.FanyNo).HasName("NonClusteredIndex-20180114-114728");
 
-                entity.HasIndex(e => e.Barcode, "NonClusteredIndex-20180114-114745");
+                entity.HasIndex(e => e.Barcode).HasName("NonClusteredIndex-20180114-114745");
 
                 entity.Property(e => e.Bid).ValueGeneratedNever();
 

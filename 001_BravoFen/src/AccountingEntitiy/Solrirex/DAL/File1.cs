@@ -1,4 +1,3 @@
-using CyviTec.DateUtilsTools;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Data.SqlClient;

@@ -3,8 +3,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using Microsoft.Data.SqlClient;
 
-using BravoFen.AccountingEntitiy.Solrirex.DAL.Comparer;
-using CyviTec.Common.Data;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 {

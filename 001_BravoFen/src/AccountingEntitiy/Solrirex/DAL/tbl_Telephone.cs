@@ -1,4 +1,3 @@
-using JDataEngine;
 using System.ComponentModel.DataAnnotations;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
