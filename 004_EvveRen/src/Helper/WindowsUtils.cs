@@ -270,11 +270,11 @@ namespace EvveRen.Helper
                 return false;
             }
 
-            if (n.Contains("UID:", StringComparison.OrdinalIgnoreCase) ||
-                n.Contains("PWD:", StringComparison.OrdinalIgnoreCase) ||
-                n.Contains("Trusted_Connection", StringComparison.OrdinalIgnoreCase) ||
-                n.Contains("Password", StringComparison.OrdinalIgnoreCase) ||
-                n.Contains("Login ID", StringComparison.OrdinalIgnoreCase))
+            if (n.IndexOf("UID:", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                n.IndexOf("PWD:", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                n.IndexOf("Trusted_Connection", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                n.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                n.IndexOf("Login ID", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 return false;
             }
