@@ -156,7 +156,7 @@ public class FrmSyncProducts : JJDevBaseForm
         // A selected row whose code is no longer in _byCode is silently left out of the batch.
         var batch = _rows
             .Where(r => r.Selected)
-            .Select(r => _byCode.GetValueOrDefault(r.Code))
+            .Select(r => _byCode.TryGetValue(r.Code, out var p) ? p : null)
             .Where(p => p != null)
             .Cast<Product>()
             .ToList();
@@ -178,11 +178,12 @@ public class FrmSyncProducts : JJDevBaseForm
                 MessageBoxButtons.OK,
                 result.Ok ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
 
-            // Every selected row is marked synced on success, and the per-item outcome is not
-            // checked; a "completed_with_errors" result could still mark rows that failed.
+            // Unless every row went through, only those the CRM lookup now holds are marked synced.
             if (result.Ok)
             {
-                foreach (var row in _rows.Where(r => r.Selected))
+                var onCrm = string.Equals(result.Status, "completed", StringComparison.OrdinalIgnoreCase)
+                    ? null : await _crm.FetchAllProductLookupAccCodesAsync();
+                foreach (var row in _rows.Where(r => r.Selected && (onCrm == null || onCrm.Contains(r.Code))))
                 {
                     row.OnCrm = true;
                     row.CrmState = "همگام‌شده";

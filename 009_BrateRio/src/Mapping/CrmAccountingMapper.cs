@@ -15,7 +15,7 @@ namespace BrateRio.Mapping
     {
         public static CrmCustomerDto ToCustomerDto(Account source)
         {
-            ArgumentNullException.ThrowIfNull(source);
+            if (source is null) throw new ArgumentNullException(nameof(source));
 
             // AccCode keeps an empty string for a missing code while Code goes null, so callers
             // should filter with CanMapCustomer first.
@@ -42,7 +42,7 @@ namespace BrateRio.Mapping
 
         public static CrmProductDto ToProductDto(Product source)
         {
-            ArgumentNullException.ThrowIfNull(source);
+            if (source is null) throw new ArgumentNullException(nameof(source));
 
             var code = (source.Code ?? string.Empty).Trim();
             return new CrmProductDto
@@ -93,7 +93,7 @@ namespace BrateRio.Mapping
         /// <summary>سربرگ فاکتور حسابداری (یک فاکتور فروش) از سند BrateRio.</summary>
         public static FactorHeadInput ToFactorHeadInput(CrmDocumentDetail source, int titleCode, string warehouseCode)
         {
-            ArgumentNullException.ThrowIfNull(source);
+            if (source is null) throw new ArgumentNullException(nameof(source));
 
             // An unparsable or missing IssuedAt turns into today's date, so the invoice never
             // fails on a bad date.
@@ -131,7 +131,7 @@ namespace BrateRio.Mapping
         /// <summary>سطرهای فاکتور حسابداری از آیتم‌های سند BrateRio (فقط آیتم‌های دارای کد محصول).</summary>
         public static List<FactorRowInput> ToFactorRowInputs(CrmDocumentDetail source, int titleCode, string warehouseCode)
         {
-            ArgumentNullException.ThrowIfNull(source);
+            if (source is null) throw new ArgumentNullException(nameof(source));
 
             // Items without a product code are skipped here, which would lose rows silently;
             // CanMapFactor rejects such documents beforehand.

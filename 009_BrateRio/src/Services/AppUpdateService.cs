@@ -13,10 +13,10 @@ namespace BrateRio.Services;
 /// </summary>
 public static class AppUpdateService
 {
-    private const string VersionCheckBaseUrl = "http://updates.example/";
+    private static string VersionCheckBaseUrl => Properties.Settings.Default.UpdateServerUrl;
     private const string Serial = "BrateRio";
 
-    private const string UpdaterBaseUrl = "http://downloads.example/Downloads/Windows/Updater/";
+    private static string UpdaterBaseUrl => Properties.Settings.Default.UpdaterDownloadUrl;
     private const string UpdaterArgs = "BrateRioAccConnector Upgrade";
 
     public static async Task CheckForUpdatesAsync()
@@ -84,7 +84,7 @@ public static class AppUpdateService
         {
             using var http = new HttpClient();
             var data = await http.GetByteArrayAsync(url);
-            await File.WriteAllBytesAsync(outputPath, data);
+            File.WriteAllBytes(outputPath, data);
             return true;
         }
         catch

@@ -162,7 +162,7 @@ public class CrmApiClient
     {
         var query = new Dictionary<string, string>
         {
-            ["limit"] = Math.Clamp(limit, 1, 2000).ToString()
+            ["limit"] = Math.Max(1, Math.Min(limit, 2000)).ToString()
         };
         if (cursor is > 0)
             query["cursor"] = cursor.Value.ToString();
@@ -176,7 +176,7 @@ public class CrmApiClient
     {
         var query = new Dictionary<string, string>
         {
-            ["limit"] = Math.Clamp(limit, 1, 2000).ToString()
+            ["limit"] = Math.Max(1, Math.Min(limit, 2000)).ToString()
         };
         if (cursor is > 0)
             query["cursor"] = cursor.Value.ToString();
@@ -225,7 +225,7 @@ public class CrmApiClient
         if (string.IsNullOrWhiteSpace(url))
             return "https://api.example/";
         url = url.Trim();
-        if (!url.EndsWith('/'))
+        if (!url.EndsWith("/"))
             url += "/";
         return url;
     }

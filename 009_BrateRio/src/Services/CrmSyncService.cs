@@ -47,7 +47,7 @@ public class CrmSyncService
     }
 
     public bool IsConfigured =>
-        !string.IsNullOrWhiteSpace(BaseUrl) &&
+        !string.IsNullOrWhiteSpace(Settings.Default.CrmUrl) &&
         !string.IsNullOrWhiteSpace(ApiKey);
 
     public bool IsAccountingConfigured =>
@@ -531,7 +531,7 @@ public class CrmSyncService
             // already part of the message, so long traces stay out of what the user sees.
             if (!string.IsNullOrWhiteSpace(response.ErrorExceptions) &&
                 response.ErrorExceptions.Length < 300 &&
-                !message.Contains(response.ErrorExceptions, StringComparison.Ordinal))
+                message.IndexOf(response.ErrorExceptions, StringComparison.Ordinal) < 0)
                 message += "\n" + response.ErrorExceptions;
             throw new InvalidOperationException(message);
         }
@@ -827,9 +827,8 @@ public class CrmSyncService
 
     /// <summary>
     /// Sends items in batches of ChunkSize. A transport error throws, and a batch whose final
-    /// status is "failed" stops the remaining batches. The returned result describes the last
-    /// batch, but its Summary is filled with the running totals only when that batch brought no
-    /// summary of its own.
+    /// status is "failed" stops the remaining batches. The returned result carries the last
+    /// batch's status and job id; with several batches its Summary holds the totals of all of them.
     /// </summary>
     private async Task<SyncOperationResult> SendInChunksAsync<TItem>(
         List<TItem> items,
@@ -908,18 +907,23 @@ public class CrmSyncService
         // empty lists before calling this method.
         combined ??= new SyncOperationResult { Ok = false, Status = "failed", Message = "نتیجه‌ای دریافت نشد." };
         combined.TotalItems = total;
-        combined.Summary ??= new CrmSyncJobSummary
-        {
-            Total = total,
-            Inserted = inserted,
-            Updated = updated,
-            Failed = failed,
-            Processed = inserted + updated + failed
-        };
+        // A send of several batches reports the totals of all of them, not the last batch's.
+        var multi = chunks.Count > 1;
+        if (multi && failed > 0 && string.Equals(combined.Status, "completed", StringComparison.OrdinalIgnoreCase))
+            combined.Status = "completed_with_errors";
+        if (multi || combined.Summary == null)
+            combined.Summary = new CrmSyncJobSummary
+            {
+                Total = total,
+                Inserted = inserted,
+                Updated = updated,
+                Failed = failed,
+                Processed = inserted + updated + failed
+            };
         // Ok is worked out again here, so any final status other than "failed" counts as success,
         // including "completed_with_errors".
         combined.Ok = !string.Equals(combined.Status, "failed", StringComparison.OrdinalIgnoreCase);
-        if (string.IsNullOrWhiteSpace(combined.Message))
+        if ((multi && combined.Ok) || string.IsNullOrWhiteSpace(combined.Message))
             combined.Message = FormatSummary(combined);
 
         Report(isBusy: true, message: combined.Message, percent: 100);
@@ -1007,7 +1011,7 @@ public class CrmSyncService
         {
             IsBusy = isBusy,
             Message = message,
-            Percent = Math.Clamp(percent, 0, 100)
+            Percent = Math.Max(0, Math.Min(percent, 100))
         });
 
     private static SyncOperationResult ToResult(CrmBulkUpsertResponse dto, int totalItems)
@@ -1126,6 +1130,6 @@ public class CrmSyncService
         url = url.Trim();
         // A trailing slash is added so that relative API paths are appended after the base path
         // instead of replacing its last segment.
-        return url.EndsWith('/') ? url : url + "/";
+        return url.EndsWith("/") ? url : url + "/";
     }
 }
