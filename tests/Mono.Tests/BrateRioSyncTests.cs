@@ -32,7 +32,7 @@ public class BrateRioSyncTests : IClassFixture<CrmStandIn>
         Settings.Default.AccYearCode = "1";
         Settings.Default.AccUserId = 1;
         Settings.Default.InvoiceTitleCode = 1;
-        Settings.Default.QuoteTitleCode = 1;
+        Settings.Default.QuoteTitleCode = 4;
         Settings.Default.FactorWarehouseCode = "1";
     }
 
@@ -88,7 +88,7 @@ public class BrateRioSyncTests : IClassFixture<CrmStandIn>
         Assert.NotEmpty(booked);
         var factors = FactorService.With(_svc.GetAccountingConnection());
         foreach (var d in booked)
-            Assert.NotEmpty(factors.FetchRows(int.Parse(d.AccCode), 1).Result);
+            Assert.NotEmpty(factors.FetchRows(int.Parse(d.AccCode), quote ? Settings.Default.QuoteTitleCode : Settings.Default.InvoiceTitleCode).Result);
     }
 
     [Fact]

@@ -7,6 +7,9 @@ using BravoFen.Model;
 using BravoFen.Services;
 using Xunit;
 
+// These tests and BrateRio's sync tests write to the same stand-in databases and read back numbers.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Mono.Tests
 {
     /// <summary>BravoFen's data jobs through its services, against the SQL Server stand-in (stubs/SqlServer) seeded by scripts/test.sh.</summary>

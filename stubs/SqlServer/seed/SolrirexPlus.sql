@@ -66,7 +66,7 @@ INSERT INTO tbl_AccSetting(KindCode, KindName, KolCode, MoeenCode, FirstTafasili
  ('VAT_Buy', 'مالیات خرید', 40, 2, 0, 0), ('OtherTAX', 'سایر مالیات', 40, 1, 0, 0), ('AvarezTAX', 'عوارض', 40, 1, 0, 0), ('Buy', 'خرید', 50, 1, 0, 0),
  ('BuyDiscont', 'تخفیف خرید', 50, 2, 0, 0), ('CostDealer', 'هزینه بازاریابی', 60, 1, 0, 0), ('Karmozd', 'کارمزد', 60, 1, 0, 0), ('RecDoc', 'اسناد دریافتنی', 20, 2, 0, 0);
 INSERT INTO tbl_FactorKind(Code, FactorKind, FactorName, Io, Active, IsCalcTax, ShowHesab, SabtSanad, SabtAnbar) VALUES
- (1, 1, 'فاکتور فروش', 2, 1, 1, 1, 1, 1), (2, 2, 'فاکتور خرید', 1, 1, 0, 1, 1, 1), (3, 3, 'برگشت از فروش', 1, 1, 1, 1, 1, 1);
+ (1, 1, 'فاکتور فروش', 2, 1, 1, 1, 1, 1), (2, 2, 'فاکتور خرید', 1, 1, 0, 1, 1, 1), (3, 3, 'برگشت از فروش', 1, 1, 1, 1, 1, 1), (4, 4, 'پیش فاکتور فروش', 2, 1, 1, 1, 1, 1);
 INSERT INTO tbl_Unit(Code, Cname) VALUES (1, 'عدد'), (2, 'کیلوگرم');
 INSERT INTO tbl_StoreHouse(Code, Cname, Comment) VALUES (1, 'انبار مرکزی', ''), (2, 'انبار فروشگاه', '');
 INSERT INTO tbl_GoodsGroup(G1code, G2code, G3code, Cname, IsService) VALUES (1, 0, 0, 'مواد غذایی', 0), (1, 1, 0, 'لبنیات', 0), (2, 0, 0, 'خدمات', 1);
