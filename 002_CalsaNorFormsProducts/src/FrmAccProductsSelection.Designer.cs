@@ -446,7 +446,7 @@ namespace CalsaNor.Forms.Products
             // 
             // productBindingSource
             // 
-            this.productBindingSource.DataSource = typeof(BravoFen.Domains.Products.Product);
+            this.productBindingSource.DataSource = typeof(FrmAccProductsSelection.ProductSelection);
             // 
             // checkshowSelection
             // 

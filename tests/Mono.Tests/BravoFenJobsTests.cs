@@ -18,7 +18,7 @@ namespace Mono.Tests
         static readonly string Server = (Environment.GetEnvironmentVariable("ENTERPRISE_SQL_SERVER") ?? "127.0.0.1")
             + (Environment.GetEnvironmentVariable("ENTERPRISE_SQL_PORT") is string p && p != "1433" ? "," + p : "");
 
-        static ConnectionStringModel Db(string soft, string db = null) => new ConnectionStringModel(Server, db ?? soft, "sa", "sa", soft, "1", 1);
+        internal static ConnectionStringModel Db(string soft, string db = null) => new ConnectionStringModel(Server, db ?? soft, "sa", "sa", soft, "1", 1);
 
         // Account and product codes of the seeded customer and milk in each database.
         static string Customer(string soft) => soft == "Prireren" ? "3" : "10-1-0-1";

@@ -1,8 +1,8 @@
 using BravoFen.Model;
 using BravoFen.Services;
 using CyviTec.Model;
-using System;
-using System.Drawing;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace EvveRen.Dialogs
@@ -12,21 +12,19 @@ namespace EvveRen.Dialogs
     /// databases, or the fiscal years of a SolrirexPlus database. The chosen row's Value is in
     /// DbSelected; the "No" rows FetchFiscalYears uses for "nothing found" cannot be chosen.
     /// </summary>
-    public class FrmDataBaseList : FrmBase
+    public class FrmDataBaseList : FrmKeyList
     {
         private readonly string _server, _user, _pass, _soft, _database;
-        private Label lbl_title;
-        private ListBox lst_items;
-        private Button btn_ok;
+        private readonly Label lbl_title = new Label { Dock = DockStyle.Top, Height = 32, Name = "lbl_title", TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
 
         public string DbSelected { get; set; }
         public string TitleForm { get => lbl_title.Text; set => lbl_title.Text = value; }
 
         public FrmDataBaseList(string server, string user, string pass, string soft) : this(server, user, pass, soft, "") { }
 
-        public FrmDataBaseList(string server, string user, string pass, string soft, string database)
+        public FrmDataBaseList(string server, string user, string pass, string soft, string database) : base("lst_items", "انتخاب بانک اطلاعاتی", 320)
         {
-            InitializeComponent();
+            Controls.Add(lbl_title);
             _server = server;
             _user = user;
             _pass = pass;
@@ -34,54 +32,15 @@ namespace EvveRen.Dialogs
             _database = database ?? "";
         }
 
-        private async void FrmDataBaseList_Load(object sender, EventArgs e)
-        {
-            UseWaitCursor = true;
-            var service = new DatabaseService(new ConnectionStringModel(_server, _database, _user, _pass, _soft, "", 0));
-            var items = await service.FetchFiscalYears(_server, _soft, _user, _pass, _database);
-            UseWaitCursor = false;
-            lst_items.DisplayMember = "Key";
-            lst_items.DataSource = items;
-        }
+        protected override Task<List<KeyValue>> Fetch() =>
+            new DatabaseService(new ConnectionStringModel(_server, _database, _user, _pass, _soft, "", 0)).FetchFiscalYears(_server, _soft, _user, _pass, _database);
 
-        private void btn_ok_Click(object sender, EventArgs e)
+        protected override bool Choose(KeyValue item)
         {
-            if (lst_items.SelectedItem is KeyValue item && item.Value != "No")
-            {
-                DbSelected = item.Value;
-                DialogResult = DialogResult.OK;
-            }
-        }
-
-        private void InitializeComponent()
-        {
-            this.lbl_title = new Label();
-            this.lst_items = new ListBox();
-            this.btn_ok = new Button();
-            this.SuspendLayout();
-            this.lbl_title.Dock = DockStyle.Top;
-            this.lbl_title.Height = 32;
-            this.lbl_title.Name = "lbl_title";
-            this.lbl_title.TextAlign = ContentAlignment.MiddleCenter;
-            this.lst_items.Dock = DockStyle.Fill;
-            this.lst_items.IntegralHeight = false;
-            this.lst_items.Name = "lst_items";
-            this.lst_items.DoubleClick += new EventHandler(this.btn_ok_Click);
-            this.btn_ok.Dock = DockStyle.Bottom;
-            this.btn_ok.Height = 34;
-            this.btn_ok.Name = "btn_ok";
-            this.btn_ok.Text = "انتخاب";
-            this.btn_ok.Click += new EventHandler(this.btn_ok_Click);
-            this.AcceptButton = this.btn_ok;
-            this.ClientSize = new Size(340, 320);
-            this.Controls.Add(this.lst_items);
-            this.Controls.Add(this.lbl_title);
-            this.Controls.Add(this.btn_ok);
-            this.Name = "FrmDataBaseList";
-            this.RightToLeft = RightToLeft.Yes;
-            this.Text = "انتخاب بانک اطلاعاتی";
-            this.Load += new EventHandler(this.FrmDataBaseList_Load);
-            this.ResumeLayout(false);
+            if (item.Value == "No")
+                return false;
+            DbSelected = item.Value;
+            return true;
         }
     }
 }

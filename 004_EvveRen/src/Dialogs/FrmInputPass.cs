@@ -5,8 +5,7 @@ namespace EvveRen.Dialogs
     {
         public FrmInputPass(string text, string prompt) : base(text, prompt, InputTypeText.TXT_TEXT, 0)
         {
-            Name = "FrmInputPass";
-            txt_input.UseSystemPasswordChar = true;
+            Input.UseSystemPasswordChar = true;
         }
     }
 }
