@@ -57,7 +57,7 @@ namespace BrateRio.Forms
             lblProductsLastSync.Text = "کالاها — " + FormatLastSuccess(_crm.GetProductsSyncState());
         }
 
-        private static string FormatLastSuccess(SyncOperationResult state)
+        internal static string FormatLastSuccess(SyncOperationResult state)
         {
             // Only these three statuses count as a success, compared case-insensitively; any other
             // status falls through to the "last status" text below.

@@ -201,17 +201,8 @@ public partial class FrmSyncCustomers : JJDevBaseForm
     private void RefreshSyncLabel()
     {
         var state = _crm.GetCustomersSyncState();
-        lblLastSync.Text = FormatLastSuccess(state);
+        lblLastSync.Text = FrmSync.FormatLastSuccess(state);
         btnPoll.Visible = state.JobId is long id && id > 0;
-    }
-
-    private static string FormatLastSuccess(SyncOperationResult state)
-    {
-        if (state.FinishedAt <= DateTime.MinValue || string.IsNullOrWhiteSpace(state.Status))
-            return "آخرین سینک موفق: —";
-        if (state.Ok)
-            return $"آخرین سینک موفق: {state.FinishedAt:yyyy/MM/dd HH:mm}";
-        return $"آخرین وضعیت: {CrmSyncService.TranslateStatus(state.Status)} — {state.FinishedAt:yyyy/MM/dd HH:mm}";
     }
 
     private void SetBusy(bool busy)
