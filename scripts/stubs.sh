@@ -7,26 +7,26 @@ export ENTERPRISE_CRM_PORT="${ENTERPRISE_CRM_PORT:-5080}"
 export ENTERPRISE_CRM_URL="${ENTERPRISE_CRM_URL:-http://127.0.0.1:$ENTERPRISE_CRM_PORT/}"
 export ENTERPRISE_CRM_KEY="${ENTERPRISE_CRM_KEY:-local-crm-key}"
 SQL_STUB=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
-CRM_STUB=stubs/CrmServer/bin/Debug/net10.0/CrmServer.dll
 
 wait_port() { # port
   for _ in $(seq 1 150); do (exec 3<>/dev/tcp/127.0.0.1/"$1") 2>/dev/null && return 0; sleep 0.2; done
   echo "stand-in on port $1 did not start" >&2; return 1
 }
 
+start_dll() { # name port dll args... : starts a built stand-in, logs to $RUN_DIR/<name>.log, waits for its port
+  local name=$1 port=$2 dll=$3; shift 3
+  [ -f "$dll" ] || return 0
+  dotnet "$dll" "$@" >"$RUN_DIR/$name.log" 2>&1 &
+  STUB_PIDS+=($!)
+  wait_port "$port"
+}
+
 start_stubs() {
   mkdir -p "$RUN_DIR"
-  if [ -f "$SQL_STUB" ]; then
-    dotnet "$SQL_STUB" seed --data "$RUN_DIR/sql"
-    dotnet "$SQL_STUB" --port "$ENTERPRISE_SQL_PORT" --data "$RUN_DIR/sql" >"$RUN_DIR/sql.log" 2>&1 &
-    STUB_PIDS+=($!)
-    wait_port "$ENTERPRISE_SQL_PORT"
-  fi
-  if [ -f "$CRM_STUB" ]; then
-    dotnet "$CRM_STUB" --urls "http://127.0.0.1:$ENTERPRISE_CRM_PORT" --api-key "$ENTERPRISE_CRM_KEY" >"$RUN_DIR/crm.log" 2>&1 &
-    STUB_PIDS+=($!)
-    wait_port "$ENTERPRISE_CRM_PORT"
-  fi
+  if [ -f "$SQL_STUB" ]; then dotnet "$SQL_STUB" seed --data "$RUN_DIR/sql"; fi
+  start_dll sql "$ENTERPRISE_SQL_PORT" "$SQL_STUB" --port "$ENTERPRISE_SQL_PORT" --data "$RUN_DIR/sql"
+  start_dll crm "$ENTERPRISE_CRM_PORT" stubs/CrmServer/bin/Debug/net10.0/CrmServer.dll \
+    --urls "http://127.0.0.1:$ENTERPRISE_CRM_PORT" --api-key "$ENTERPRISE_CRM_KEY"
 }
 
 stop_stubs() {

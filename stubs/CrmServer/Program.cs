@@ -87,6 +87,7 @@ foreach (var (kind, docs) in new[] { ("invoices", store.Invoices), ("quotes", st
     });
 }
 
+CrmRoutes.MapAll(app, store, apiKey);
 app.Run();
 
 IResult Json(int status, object body) =>
@@ -129,4 +130,23 @@ IResult Lookup<T>(HttpRequest r, Dictionary<string, Row<T>> table, Func<T, strin
             .OrderBy(x => x.Id).Take(limit + 1).ToList();
     var page = rows.Take(limit).Select(x => new CrmLookupItem { Id = x.Id, AccCode = x.AccCode, Name = name(x.Item) }).ToList();
     return Json(200, new CrmLookupResponse { Data = page, Meta = new CrmCursorMeta { NextCursor = rows.Count > limit ? page[^1].Id : null } });
+}
+
+namespace CrmServer
+{
+    /// <summary>Further groups of paths, each in its own CrmRoutes.*.cs file.</summary>
+    static partial class CrmRoutes
+    {
+        public static void MapAll(WebApplication app, CrmStore store, string apiKey)
+        {
+            MapEvroNex(app, store);
+            MapVoip(app, store, apiKey);
+        }
+
+        /// <summary>The accounting paths EvroNex calls beyond BrateRio's (CrmRoutes.EvroNex.cs).</summary>
+        static partial void MapEvroNex(WebApplication app, CrmStore store);
+
+        /// <summary>The VoIP paths: events, heartbeat, commands (CrmRoutes.Voip.cs).</summary>
+        static partial void MapVoip(WebApplication app, CrmStore store, string apiKey);
+    }
 }
