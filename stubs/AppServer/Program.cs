@@ -14,11 +14,15 @@ namespace AppServer
         public static void MapAll(WebApplication app)
         {
             MapTools(app);
+            MapHesab(app);
             MapDalleVan(app);
         }
 
-        /// <summary>api/Tools, api/hesab, api/v1/..., api/v2/... of the libraries (Routes.Tools.cs).</summary>
+        /// <summary>api/Tools, api/v1/utils/location, api/v2/product... of 003, 004 and 005 (Routes.Tools.cs).</summary>
         static partial void MapTools(WebApplication app);
+
+        /// <summary>api/hesab, api/v1/Agent, api/v1/Media, api/v2/media of 006's dialogs (Routes.Hesab.cs).</summary>
+        static partial void MapHesab(WebApplication app);
 
         /// <summary>The mobile-app (DalleVan) server's paths (Routes.DalleVan.cs).</summary>
         static partial void MapDalleVan(WebApplication app);
