@@ -6,6 +6,9 @@ export ENTERPRISE_SQL_SERVER="${ENTERPRISE_SQL_SERVER:-127.0.0.1}"
 export ENTERPRISE_CRM_PORT="${ENTERPRISE_CRM_PORT:-5080}"
 export ENTERPRISE_CRM_URL="${ENTERPRISE_CRM_URL:-http://127.0.0.1:$ENTERPRISE_CRM_PORT/}"
 export ENTERPRISE_CRM_KEY="${ENTERPRISE_CRM_KEY:-local-crm-key}"
+export ENTERPRISE_UPDATE_PORT="${ENTERPRISE_UPDATE_PORT:-5081}"
+export ENTERPRISE_UPDATE_URL="${ENTERPRISE_UPDATE_URL:-http://127.0.0.1:$ENTERPRISE_UPDATE_PORT/}"
+export ENTERPRISE_UPDATE_DIR="${ENTERPRISE_UPDATE_DIR:-$RUN_DIR/update}"
 SQL_STUB=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 
 wait_port() { # port
@@ -27,6 +30,8 @@ start_stubs() {
   start_dll sql "$ENTERPRISE_SQL_PORT" "$SQL_STUB" --port "$ENTERPRISE_SQL_PORT" --data "$RUN_DIR/sql"
   start_dll crm "$ENTERPRISE_CRM_PORT" stubs/CrmServer/bin/Debug/net10.0/CrmServer.dll \
     --urls "http://127.0.0.1:$ENTERPRISE_CRM_PORT" --api-key "$ENTERPRISE_CRM_KEY"
+  start_dll update "$ENTERPRISE_UPDATE_PORT" stubs/UpdateServer/bin/Debug/net10.0/UpdateServer.dll \
+    --urls "http://127.0.0.1:$ENTERPRISE_UPDATE_PORT" --root "$ENTERPRISE_UPDATE_DIR"
 }
 
 stop_stubs() {

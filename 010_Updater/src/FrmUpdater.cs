@@ -188,7 +188,7 @@ namespace Updater
 
                         lbl_downloadstatus.Text = "جایگزینی کامل شد";
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\DalleVan.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "DalleVan.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         if (Args.Count == 3)
                         {
@@ -202,7 +202,7 @@ namespace Updater
                         if (!ReplaceAll(UpgradePairs(installDir), installDir)) return;
 
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\DalleVan.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "DalleVan.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -232,7 +232,7 @@ namespace Updater
 
                         lbl_downloadstatus.Text = "جایگزینی کامل شد";
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\DalleVanAgentPanel.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "DalleVanAgentPanel.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -242,7 +242,7 @@ namespace Updater
                         if (!ReplaceAll(UpgradePairs(installDir), installDir)) return;
 
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\DalleVanAgentPanel.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "DalleVanAgentPanel.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -270,7 +270,7 @@ namespace Updater
 
                         lbl_downloadstatus.Text = "جایگزینی کامل شد";
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\EMeno.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "EMeno.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -280,11 +280,25 @@ namespace Updater
                         if (!ReplaceAll(UpgradePairs(installDir), installDir)) return;
 
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\EMeno.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "EMeno.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
                     }
+                }
+
+                // U1: 009 hands over with this key; InstallOperation reads BrateRio's list (BrateRio/Update/files): the
+                // files go into the folder BrateRio runs from (the updater's own, where 009 put it), then BrateRio starts again
+                else if (Args[0] == "BrateRioAccConnector" && Args[1] == "Upgrade")
+                {
+                    string installDir = GetInstallDir(Args[0]);
+                    if (!ReplaceAll(UpgradePairs(installDir), installDir)) return;
+
+                    Process p = new Process();
+                    p.StartInfo.FileName = Path.Combine(installDir, "BrateRio.exe");
+                    p.StartInfo.WorkingDirectory = installDir;
+                    p.Start();
+                    Close();
                 }
 
                 else if (Args[0] == "EvroNex")
@@ -310,7 +324,7 @@ namespace Updater
 
                         lbl_downloadstatus.Text = "جایگزینی کامل شد";
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\EvroNex.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "EvroNex.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -321,7 +335,7 @@ namespace Updater
 
                         lbl_downloadstatus.Text = "جایگزینی کامل شد";
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\EvroNex.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "EvroNex.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -357,7 +371,7 @@ namespace Updater
 
                         lbl_downloadstatus.Text = "جایگزینی کامل شد";
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\ValriBex.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "ValriBex.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -367,7 +381,7 @@ namespace Updater
                         if (!ReplaceAll(UpgradePairs(installDir), installDir)) return;
 
                         Process p = new Process();
-                        p.StartInfo.FileName = installDir + "\\ValriBex.exe";
+                        p.StartInfo.FileName = Path.Combine(installDir, "ValriBex.exe");
                         p.StartInfo.WorkingDirectory = installDir;
                         p.Start();
                         Close();
@@ -419,7 +433,7 @@ namespace Updater
             var dir = new DirectoryInfo(sourceDir);
             if (!dir.Exists) throw new DirectoryNotFoundException("فولدر مبدا پیدا نشد،مجددا تلاش کنید\n" + sourceDir);
             return dir.GetFiles("*", SearchOption.AllDirectories)
-                .Select(f => ((string Source, string Target))(f.FullName, Path.Combine(targetDir, Path.GetRelativePath(dir.FullName, f.FullName))))
+                .Select(f => ((string Source, string Target))(f.FullName, Path.Combine(targetDir, f.FullName.Substring(dir.FullName.TrimEnd(Path.DirectorySeparatorChar).Length + 1))))
                 .ToList();
         }
 
@@ -602,7 +616,7 @@ namespace Updater
         private static List<Process> ProcessesFrom(string installDir)
         {
             string root = Path.GetFullPath(installDir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            int self = Environment.ProcessId;
+            int self = Process.GetCurrentProcess().Id;
             var result = new List<Process>();
             foreach (Process p in Process.GetProcesses())
             {
@@ -628,7 +642,7 @@ namespace Updater
             {
                 try
                 {
-                    if (!p.WaitForExit(5000)) { p.Kill(true); p.WaitForExit(5000); }
+                    if (!p.WaitForExit(5000)) { p.Kill(); p.WaitForExit(5000); }
                 }
                 catch { }
             }
@@ -646,7 +660,7 @@ namespace Updater
         public string[] ToStringArray(string text)
         {
             if (!string.IsNullOrEmpty(text))
-                return text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                return text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             return new string[] { };
         }
         private void FrmMain_Load(object sender, EventArgs e)
@@ -745,125 +759,132 @@ namespace Updater
             if (Args.Count > 0)
             {
                 List<string> fileUrls = new List<string>();
-                if (Args[0] == "DalleVan")
+                // U6: an unreachable server (or no operation given) leaves no file to download: the message below, not a crash
+                try
                 {
-                    if (Args[1] == "Install")
+                    if (Args[0] == "DalleVan")
                     {
-                        DeleteShortCut("DalleVan");
-                        string url = "http://downloads.example/Downloads/Windows/DalleVan/setupfilesurl/DalleVan.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string fileUrl = await httpClient.GetStringAsync(url);
-                        if (fileUrl != null)
+                        if (Args[1] == "Install")
                         {
-                            fileUrls.Add(ToStringArray(fileUrl).ToList()[0] + "?" + random);
+                            DeleteShortCut("DalleVan");
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/DalleVan/setupfilesurl/DalleVan.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string fileUrl = await httpClient.GetStringAsync(url);
+                            if (fileUrl != null)
+                            {
+                                fileUrls.Add(ToStringArray(fileUrl).ToList()[0]);
+                            }
+                        }
+                        else if (Args[1] == "Upgrade")
+                        {
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/DalleVan/PAUpgraderFileList.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string urlList = await httpClient.GetStringAsync(url);
+                            if (urlList != null)
+                            {
+                                fileUrls = ToStringArray(urlList).ToList();
+                            }
                         }
                     }
-                    else if (Args[1] == "Upgrade")
+                    if (Args[0] == "DalleVanAgentPanel")
                     {
-                        string url = "http://downloads.example/Downloads/Windows/DalleVan/PAUpgraderFileList.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string urlList = await httpClient.GetStringAsync(url);
-                        if (urlList != null)
+                        if (Args[1] == "Install")
                         {
-                            fileUrls = ToStringArray(urlList).ToList();
+                            DeleteShortCut("DalleVanAgentPanel");
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/DalleVan/setupfilesurl/DalleVanAgentPanel.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string fileUrl = await httpClient.GetStringAsync(url);
+                            if (fileUrl != null)
+                            {
+                                fileUrls.Add(ToStringArray(fileUrl).ToList()[0]);
+                            }
+                        }
+                        else if (Args[1] == "Upgrade")
+                        {
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/DalleVan/PAAPUpgraderFileList.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string urlList = await httpClient.GetStringAsync(url);
+                            if (urlList != null)
+                            {
+                                fileUrls = ToStringArray(urlList).ToList();
+                            }
+                        }
+                    }
+                    if (Args[0] == "EMeno")
+                    {
+                        if (Args[1] == "Install")
+                        {
+                            DeleteShortCut("EMeno");
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/DalleVan/setupfilesurl/EMeno.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string fileUrl = await httpClient.GetStringAsync(url);
+                            if (fileUrl != null)
+                            {
+                                fileUrls.Add(ToStringArray(fileUrl).ToList()[0]);
+                            }
+                        }
+                        else if (Args[1] == "Upgrade")
+                        {
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/DalleVan/EMenoUpgraderFileList.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string urlList = await httpClient.GetStringAsync(url);
+                            if (urlList != null)
+                            {
+                                fileUrls = ToStringArray(urlList).ToList();
+                            }
+                        }
+                    }
+                    if (Args[0] == "EvroNex" || (Args[0] == "BrateRioAccConnector" && Args[1] == "Upgrade"))
+                    {
+                        if (Args[1] == "Install")
+                        {
+                            DeleteShortCut("EvroNex");
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/BrateRio/setupfilesurl/EvroNex.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string fileUrl = await httpClient.GetStringAsync(url);
+                            if (fileUrl != null)
+                            {
+                                fileUrls.Add(ToStringArray(fileUrl).ToList()[0]);
+                            }
+                        }
+                        else if (Args[1] == "Upgrade")
+                        {
+                            string url = Properties.Settings.Default.DownloadsUrl + "Downloads/Windows/BrateRio/Update/files/filelist.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string urlList = await httpClient.GetStringAsync(url);
+                            if (urlList != null)
+                            {
+                                fileUrls = ToStringArray(urlList).ToList();
+                            }
+                        }
+                    }
+                    if (Args[0] == "ValriBex")
+                    {
+                        if (Args[1] == "Install")
+                        {
+                            DeleteShortCut("ValriBex");
+                            string url = Properties.Settings.Default.StoreUrl + "Downloads/windows/valribex/files/zip/installurl.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string fileUrl = await httpClient.GetStringAsync(url);
+                            if (fileUrl != null)
+                            {
+                                fileUrls.Add(ToStringArray(fileUrl).ToList()[0]);
+                            }
+                        }
+                        else if (Args[1] == "Upgrade")
+                        {
+                            string url = Properties.Settings.Default.StoreUrl + "downloads/windows/valribex/files/upgradelist.txt?" + random;
+                            HttpClient httpClient = new HttpClient();
+                            string urlList = await httpClient.GetStringAsync(url);
+                            if (urlList != null)
+                            {
+                                fileUrls = ToStringArray(urlList).ToList();
+                            }
                         }
                     }
                 }
-                if (Args[0] == "DalleVanAgentPanel")
+                catch (Exception)
                 {
-                    if (Args[1] == "Install")
-                    {
-                        DeleteShortCut("DalleVanAgentPanel");
-                        string url = "http://downloads.example/Downloads/Windows/DalleVan/setupfilesurl/DalleVanAgentPanel.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string fileUrl = await httpClient.GetStringAsync(url);
-                        if (fileUrl != null)
-                        {
-                            fileUrls.Add(ToStringArray(fileUrl).ToList()[0] + "?" + random);
-                        }
-                    }
-                    else if (Args[1] == "Upgrade")
-                    {
-                        string url = "http://downloads.example/Downloads/Windows/DalleVan/PAAPUpgraderFileList.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string urlList = await httpClient.GetStringAsync(url);
-                        if (urlList != null)
-                        {
-                            fileUrls = ToStringArray(urlList).ToList();
-                        }
-                    }
-                }
-                if (Args[0] == "EMeno")
-                {
-                    if (Args[1] == "Install")
-                    {
-                        DeleteShortCut("EMeno");
-                        string url = "http://downloads.example/Downloads/Windows/DalleVan/setupfilesurl/EMeno.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string fileUrl = await httpClient.GetStringAsync(url);
-                        if (fileUrl != null)
-                        {
-                            fileUrls.Add(ToStringArray(fileUrl).ToList()[0] + "?" + random);
-                        }
-                    }
-                    else if (Args[1] == "Upgrade")
-                    {
-                        string url = "http://downloads.example/Downloads/Windows/DalleVan/EMenoUpgraderFileList.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string urlList = await httpClient.GetStringAsync(url);
-                        if (urlList != null)
-                        {
-                            fileUrls = ToStringArray(urlList).ToList();
-                        }
-                    }
-                }
-                if (Args[0] == "EvroNex")
-                {
-                    if (Args[1] == "Install")
-                    {
-                        DeleteShortCut("EvroNex");
-                        string url = "http://downloads.example/Downloads/Windows/BrateRio/setupfilesurl/EvroNex.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string fileUrl = await httpClient.GetStringAsync(url);
-                        if (fileUrl != null)
-                        {
-                            fileUrls.Add(ToStringArray(fileUrl).ToList()[0] + "?" + random);
-                        }
-                    }
-                    else if (Args[1] == "Upgrade")
-                    {
-                        string url = "http://downloads.example/Downloads/Windows/BrateRio/Update/files/filelist.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string urlList = await httpClient.GetStringAsync(url);
-                        if (urlList != null)
-                        {
-                            fileUrls = ToStringArray(urlList).ToList();
-                        }
-                    }
-                }
-                if (Args[0] == "ValriBex")
-                {
-                    if (Args[1] == "Install")
-                    {
-                        DeleteShortCut("ValriBex");
-                        string url = "https://store.example/Downloads/windows/valribex/files/zip/installurl.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string fileUrl = await httpClient.GetStringAsync(url);
-                        if (fileUrl != null)
-                        {
-                            fileUrls.Add(ToStringArray(fileUrl).ToList()[0] + "?" + random);
-                        }
-                    }
-                    else if (Args[1] == "Upgrade")
-                    {
-                        string url = "https://store.example/downloads/windows/valribex/files/upgradelist.txt?" + random;
-                        HttpClient httpClient = new HttpClient();
-                        string urlList = await httpClient.GetStringAsync(url);
-                        if (urlList != null)
-                        {
-                            fileUrls = ToStringArray(urlList).ToList();
-                        }
-                    }
                 }
 
                 downloader.LocalDirectory = SavePath;
