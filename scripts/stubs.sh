@@ -6,6 +6,9 @@ export ENTERPRISE_SQL_SERVER="${ENTERPRISE_SQL_SERVER:-127.0.0.1}"
 export ENTERPRISE_CRM_PORT="${ENTERPRISE_CRM_PORT:-5080}"
 export ENTERPRISE_CRM_URL="${ENTERPRISE_CRM_URL:-http://127.0.0.1:$ENTERPRISE_CRM_PORT/}"
 export ENTERPRISE_CRM_KEY="${ENTERPRISE_CRM_KEY:-local-crm-key}"
+export ENTERPRISE_APP_PORT="${ENTERPRISE_APP_PORT:-5082}"
+export ENTERPRISE_APP_URL="${ENTERPRISE_APP_URL:-http://127.0.0.1:$ENTERPRISE_APP_PORT/}"
+export ENTERPRISE_AMI_PORT="${ENTERPRISE_AMI_PORT:-5038}"
 SQL_STUB=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 
 wait_port() { # port
@@ -27,6 +30,8 @@ start_stubs() {
   start_dll sql "$ENTERPRISE_SQL_PORT" "$SQL_STUB" --port "$ENTERPRISE_SQL_PORT" --data "$RUN_DIR/sql"
   start_dll crm "$ENTERPRISE_CRM_PORT" stubs/CrmServer/bin/Debug/net10.0/CrmServer.dll \
     --urls "http://127.0.0.1:$ENTERPRISE_CRM_PORT" --api-key "$ENTERPRISE_CRM_KEY"
+  start_dll app "$ENTERPRISE_APP_PORT" stubs/AppServer/bin/Debug/net10.0/AppServer.dll --urls "http://127.0.0.1:$ENTERPRISE_APP_PORT"
+  start_dll ami "$ENTERPRISE_AMI_PORT" stubs/AmiServer/bin/Debug/net10.0/AmiServer.dll --port "$ENTERPRISE_AMI_PORT"
 }
 
 stop_stubs() {

@@ -61,8 +61,8 @@ public partial class App : Application
         _serviceProvider.GetRequiredService<BusyOverlayService>();
 
         _trayIconService = new TrayIconService(
-            onOpenRequested: ShowMainShell,
-            onExitRequested: ExitApplication);
+            onOpen: ShowMainShell,
+            onExit: ExitApplication);
         _trayIconService.Initialize();
         DesktopShortcutService.EnsureCreated();
 

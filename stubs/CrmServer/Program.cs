@@ -13,7 +13,8 @@ const string P = "/api/public/v1/accounting";
 
 app.Use(async (ctx, next) =>
 {
-    if (ctx.Request.Headers["X-API-Key"].ToString() != apiKey)
+    // The VoIP paths check the tenant token or the key themselves (CrmRoutes.Voip.cs).
+    if (!ctx.Request.Path.StartsWithSegments("/api/public/v1/voip") && ctx.Request.Headers["X-API-Key"].ToString() != apiKey)
     {
         await Json(401, new { Success = false, Message = "Invalid API key" }).ExecuteAsync(ctx);
         return;

@@ -404,7 +404,8 @@ sealed class Engine : IDisposable
                 case K.Str: w.B(0xE7); w.U16(c.Max ? 0xFFFF : 8000); w.Bytes(TokenWriter.Collation); break;
                 case K.Bin: w.B(0xA5); w.U16(c.Max ? 0xFFFF : 8000); break;
             }
-            w.BVarChar(c.Name);
+            // SQL Server names an unaliased expression with an empty name; SQLite gives its text, which may pass a name's 255 characters.
+            w.BVarChar(c.Name.Length > 128 ? "" : c.Name);
         }
         foreach (var row in rows)
         {

@@ -981,7 +981,7 @@ public class DalleVanSyncBuilder
                 row["SN"] = h.SanadNum ?? 0;
                 row["Ac"] = FormatPlusHcode(h.HesabK, h.HesabM, h.HesabT1, h.HesabT2);
                 row["D"] = dealer != null ? FormatPlusHcode(dealer.KolCode, dealer.MoeenCode, dealer.Taf1Code, dealer.Taf2Code) : "0-0-0-0";
-                row["DP"] = dealer?.Prc ?? 0;
+                row["DP"] = dealer?.Prct ?? 0; // the dealer's percent (Prc is its amount), as DealerPercent in the Solrirex columns
                 row["DR"] = "0-0-0-0";
                 // TK carries the sum of the three tax totals, not a truck number as in the Solrirex
                 // columns.

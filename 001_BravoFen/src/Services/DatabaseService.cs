@@ -1,3 +1,4 @@
+using BravoFen.AccountingEntitiy.Prireren;
 using BravoFen.AccountingEntitiy.SolrirexPlus;
 using BravoFen.AccountingEntitiy.SolrirexPlus.DAL;
 using BravoFen.Helper;
@@ -16,7 +17,7 @@ namespace BravoFen.Services
 {
     /// <summary>
     /// Raw query and connection operations. Solrirex and Other check JDataBase.HasError after each
-    /// call, while Prireren wraps the result as success with no error check.
+    /// call, while Prireren wraps the result as success with no error check (a failing statement throws).
     /// </summary>
     public class DatabaseService : BaseService
     {
@@ -52,8 +53,7 @@ namespace BravoFen.Services
         {
             if (DbConnection.SoftwareName == AccConstants.SoftWareNameSolrirex)
             {
-                // A separate instance is kept so its HasError can be read after Select. The static
-                // With form on the Prireren branch leaves nothing to inspect.
+                // A separate instance is kept so its HasError can be read after Select.
                 var jDataBase = new JDataBase(DbConnection.AbslouteConnection);
                 var result = await jDataBase.Select(query);
                 if (jDataBase.HasError.Length == 0)
@@ -64,7 +64,9 @@ namespace BravoFen.Services
             }
             else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
-                var result = await JDataBase.With(DbConnection.AbslouteConnection).Select(query);
+                // JDataBase is OLE DB, which cannot open Prireren's SqlClient connection string, so
+                // Prireren's own connection runs the query as given (its errors are thrown).
+                var result = await Task.Run(() => new PrirerenConnection(DbConnection.AbslouteConnection).Filter(query, ""));
                 return GetSuccessReturn(result);
             }
             else if (DbConnection.SoftwareName == AccConstants.SoftWareNameOther)
@@ -97,7 +99,7 @@ namespace BravoFen.Services
             }
             else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
-                var result = await JDataBase.With(DbConnection.AbslouteConnection).SelectToList<T>(query);
+                var result = DataTools.ConvertDataTable<T>(await Task.Run(() => new PrirerenConnection(DbConnection.AbslouteConnection).Filter(query, "")), false);
                 return GetSuccessReturn(result);
             }
             else if (DbConnection.SoftwareName == AccConstants.SoftWareNameOther)
@@ -114,8 +116,8 @@ namespace BravoFen.Services
         }
 
         /// <summary>
-        /// For statements that return no rows. The bool comes from JDataBase.ExecuteQuery and is
-        /// wrapped as the response.
+        /// For statements that return no rows. The bool comes from JDataBase.ExecuteQuery (true for
+        /// Prireren once the statement has run) and is wrapped as the response.
         /// </summary>
         public async Task<ResponseAcc<bool>> ExecuteQuery(string query)
         {
@@ -131,8 +133,8 @@ namespace BravoFen.Services
             }
             else if (DbConnection.SoftwareName == AccConstants.SoftWareNameSoakn)
             {
-                var result = await JDataBase.With(DbConnection.AbslouteConnection).ExecuteQuery(query);
-                return GetSuccessReturn(result);
+                await PrirerenHelper.With(DbConnection.AbslouteConnection).SqlQueryAsync(query, r => 0);
+                return GetSuccessReturn(true);
             }
             else if (DbConnection.SoftwareName == AccConstants.SoftWareNameOther)
             {

@@ -80,4 +80,39 @@ public static partial class ClipboardText
 
         return false;
     }
+
+    /// <summary>
+    /// Copies <paramref name="text"/> with its NUL terminator into a movable global block and hands
+    /// it to the open clipboard, which then owns it; the block is freed only when the hand-over fails.
+    /// </summary>
+    private static bool SetUnicodeText(string text)
+    {
+        var bytes = (text.Length + 1) * 2;
+        var hMem = GlobalAlloc(GMEM_MOVEABLE, (nuint)bytes);
+        if (hMem == nint.Zero)
+            return false;
+
+        var target = GlobalLock(hMem);
+        if (target == nint.Zero)
+        {
+            GlobalFree(hMem);
+            return false;
+        }
+
+        try
+        {
+            Marshal.Copy(text.ToCharArray(), 0, target, text.Length);
+            Marshal.WriteInt16(target, text.Length * 2, 0);
+        }
+        finally
+        {
+            GlobalUnlock(hMem);
+        }
+
+        if (SetClipboardData(CF_UNICODETEXT, hMem) != nint.Zero)
+            return true;
+
+        GlobalFree(hMem);
+        return false;
+    }
 }

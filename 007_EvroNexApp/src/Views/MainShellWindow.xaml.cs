@@ -4,10 +4,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using EvroNex.App.ViewModels.Shell;
-using EvroNex.App.Views.Pages;
+using EvroNex.App.Views.Accounting;
+using EvroNex.App.Views.DalleVan;
 using EvroNex.App.Views.Shared;
-using EvroNex.Core.Services;
+using EvroNex.App.Views.Voip;
 using EvroNex.Core.Settings;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace EvroNex.App.Views;
 
@@ -98,6 +100,26 @@ public partial class MainShellWindow : Window
     }
 
     private void ExitApp_Click(object sender, RoutedEventArgs e) => Close();
+
+    /// <summary>Each nav button opens the view the DI list pairs with it.</summary>
+    private void Show<TView>(object sender) where TView : notnull =>
+        Navigate(sender, () => _serviceProvider.GetRequiredService<TView>());
+
+    private void NavOrders_Click(object sender, RoutedEventArgs e) => Show<SyncInvoicesView>(sender);
+    private void NavSyncCustomers_Click(object sender, RoutedEventArgs e) => Show<SyncCustomersView>(sender);
+    private void NavSyncCatalog_Click(object sender, RoutedEventArgs e) => Show<SyncCatalogView>(sender);
+    private void NavCrmToAccounting_Click(object sender, RoutedEventArgs e) => Show<CrmToAccountingView>(sender);
+    private void NavAccountingConnection_Click(object sender, RoutedEventArgs e) => Show<AccountingConnectionView>(sender);
+    private void NavApiKeySettings_Click(object sender, RoutedEventArgs e) => Show<ApiKeySettingsView>(sender);
+    private void NavDalleVan_Click(object sender, RoutedEventArgs e) => Show<DalleVanConnectionView>(sender);
+    private void NavVoipStatus_Click(object sender, RoutedEventArgs e) => Show<VoipStatusView>(sender);
+    private void NavVoipSettings_Click(object sender, RoutedEventArgs e) => Show<VoipSettingsView>(sender);
+    private void NavVoipDiscovery_Click(object sender, RoutedEventArgs e) => Show<VoipDiscoveryView>(sender);
+    private void NavTestCloud_Click(object sender, RoutedEventArgs e) => Show<TestCloudView>(sender);
+    // The engine's status page serves the caller-ID device as well as the PBX.
+    private void NavCallerIdStatus_Click(object sender, RoutedEventArgs e) => Show<VoipStatusView>(sender);
+    private void NavGeneralSettings_Click(object sender, RoutedEventArgs e) => Show<GeneralSettingsView>(sender);
+    private void NavAbout_Click(object sender, RoutedEventArgs e) => Show<AboutView>(sender);
 
     private async void MainShellWindow_Closing(object? sender, CancelEventArgs e)
     {

@@ -1,9 +1,7 @@
 using System.Net.Http.Json;
 using System.Text.Json;
-using EvroNex.Core.Logging.Abstractions;
-using EvroNex.Core.Users;
 namespace EvroNex.Core.Http;
 /// <summary>
 /// Order sets the underlying values, None being 0 and the default.
 /// </summary>
-public enum AuthMode { None, ApiKey, Bearer }
+public enum AuthMode { None, ApiKey, Bearer, TenantToken }

@@ -27,6 +27,10 @@ INSERT INTO Asnad VALUES (1, 1, 0, 100000);
 INSERT INTO factorfrosh(docmabnanum, ShFactor, TypeFactor, FactorDate, kharidarbid, JamAghlam, JamTakhfifAghlam, JamMaliatF, JamFator) VALUES (1, 1, 1, '2024-04-01 00:00:00', 3, 100000, 0, 0, 100000);
 INSERT INTO Document(DocMabnaNum, BID, Bed, Bes) VALUES (1, 3, 100000, 0), (1, 6, 0, 100000);
 INSERT INTO FFAghlam(CodeKala, DocMabnaNum, Number1, Fi1, STakhfif, SMaliat, Tozihat, vahedid) VALUES (6, 1, 2, 50000, 0, 0, '', 1);
+-- A pre-factor (type 7) and a back-sale (type 8), which the havale reads leave out.
+INSERT INTO Asnad VALUES (2, 2, 0, 50000), (3, 3, 0, 50000);
+INSERT INTO factorfrosh(docmabnanum, ShFactor, TypeFactor, FactorDate, kharidarbid, JamAghlam, JamTakhfifAghlam, JamMaliatF, JamFator) VALUES (2, 2, 7, '2024-04-02 00:00:00', 3, 50000, 0, 0, 50000), (3, 3, 8, '2024-04-03 00:00:00', 3, 50000, 0, 0, 50000);
+INSERT INTO FFAghlam(CodeKala, DocMabnaNum, Number1, Fi1, STakhfif, SMaliat, Tozihat, vahedid) VALUES (6, 2, 1, 50000, 0, 0, '', 1), (6, 3, 1, 50000, 0, 0, '', 1);
 
 CREATE TABLE __types(obj nvarchar PRIMARY KEY, cols nvarchar);
 INSERT INTO __types VALUES('Ashkhas','Bid bigint');

@@ -74,4 +74,18 @@ INSERT INTO tbl_Goods(Id, Code, Cname, G1code, G2code, G3code, UnitCode, Price1,
  (1, '1001', 'شیر', 1, 1, 0, 1, 50000, 48000, '6260000000011', 1, 0, 10), (2, '1002', 'پنیر', 1, 1, 0, 2, 250000, 240000, '6260000000028', 1, 0, 10);
 INSERT INTO tbl_FactorHeader(FactorId, YearCode, FactorNum, FactorDate, TitleCode, HesabK, HesabM, HesabT1, HesabT2, UserIdReg, CalcTax, Tabdil) VALUES (1, 1, 1, '1403/01/10', 2, 11, 1, 0, 2, 1, 0, 0);
 INSERT INTO tbl_FactorDetail(Id, FactorId, YearCode, StoreCode, Io, GoodsCode, Tedad, TedadFari, Price) VALUES (1, 1, 1, 1, 1, '1001', 100, 100, 40000), (2, 1, 1, 1, 1, '1002', 20, 20, 200000);
+-- Two sales in one consolidated havale (TitleCode 200) with its driver, their vouchers, a dealer on the first sale,
+-- and a transfer from the central to the shop warehouse (a kind of group 9).
+INSERT INTO tbl_Second_Tafsili(Code, GroupCode, Cname, Mobile, Telephone, Address) VALUES (3, 1, 'حسن کریمی', '09123333333', '', 'قم');
+INSERT INTO tbl_FactorKind(Code, FactorKind, FactorName, Io, Active, IsCalcTax, ShowHesab, SabtSanad, SabtAnbar) VALUES (9, 9, 'انتقال بین انبارها', 0, 1, 0, 0, 0, 1);
+INSERT INTO tbl_FactorHeader(FactorId, YearCode, FactorNum, FactorDate, TitleCode, HesabK, HesabM, HesabT1, HesabT2, HavaleFactorId, StoreMaghsad, FactorComment, UserIdReg, CalcTax, Tabdil, TotalDiscont) VALUES
+ (2, 1, 1, '1403/02/01', 1, 10, 1, 0, 1, 4, NULL, '', 1, 0, 0, 0), (3, 1, 2, '1403/02/02', 1, 10, 1, 0, 2, 4, NULL, '', 1, 0, 0, 0),
+ (4, 1, 1, '1403/02/03', 200, NULL, NULL, NULL, NULL, NULL, NULL, 'بار قم', 1, 0, 0, 0), (5, 1, 1, '1403/02/05', 9, NULL, NULL, NULL, NULL, NULL, 2, 'انتقال به فروشگاه', 1, 0, 0, 0);
+INSERT INTO tbl_FactorDetail(Id, FactorId, YearCode, StoreCode, Io, GoodsCode, Tedad, TedadFari, Price, GoodsDiscont, Taxgoods, AvarezTax, OtherTax, PercentDiscont) VALUES
+ (3, 2, 1, 1, 2, '1001', 5, 5, 50000, 0, 0, 0, 0, 0), (4, 3, 1, 1, 2, '1002', 2, 2, 250000, 0, 0, 0, 0, 0), (5, 5, 1, 1, 0, '1001', 10, 10, 40000, 0, 0, 0, 0, 0);
+INSERT INTO tbl_DocumentHeader(SanadId, YearCode, SanadNum, SanadDate, SanadKind, FactorId, SanadComment, UserIdReg) VALUES (1, 1, 1, '1403/02/01', 2, 2, 'فاکتور فروش 1', 1), (2, 1, 2, '1403/02/02', 2, 3, 'فاکتور فروش 2', 1);
+INSERT INTO tbl_DocumentDetail(SanadId, YearCode, Kol, Moeen, FirstTaf, SecondTaf, Bed, Bes, Comment) VALUES
+ (1, 1, 10, 1, 0, 1, 250000, 0, 'فاکتور فروش 1'), (1, 1, 30, 1, 0, 0, 0, 250000, 'فاکتور فروش 1'), (2, 1, 10, 1, 0, 2, 500000, 0, 'فاکتور فروش 2'), (2, 1, 30, 1, 0, 0, 0, 500000, 'فاکتور فروش 2');
+INSERT INTO tbl_Dealer(YearCode, FactorId, KolCode, MoeenCode, Taf1Code, Taf2Code, Prc, Prct, CalcKind, GoodsCode) VALUES (1, 2, 11, 1, 0, 2, 12500, 5, 0, '');
+INSERT INTO tbl_DriverFactor(YearCode, FactorId, Kol, Moeen, Taf1, Taf2, DriverName, DriverMobile, CarNumber, BarNumber, TakhliehAddress) VALUES (1, 4, 11, 1, 0, 3, 'حسن کریمی', '', '12ب345-67', 'B-1', 'قم');
 

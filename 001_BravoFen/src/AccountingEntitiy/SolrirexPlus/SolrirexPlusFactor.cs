@@ -404,7 +404,10 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
                 .Where(x => x > 0).Distinct().ToList();
             if (factorNums.Count == 0) return dt;
 
-            var lines = await solrirexSoftDBContext.VwFactors.AsNoTracking().Where(x => x.YearCode == yearCode && factorNums.Contains(x.FactorNum)).ToListAsync();
+            // Only the lines of the transfers the list shows: invoices of other types share these numbers.
+            List<int> transferTitleCodes = await solrirexSoftDBContext.TblFactorKinds.AsNoTracking().Where(x => x.FactorKind == 9).Select(x => x.Code).ToListAsync();
+            List<long> transferIds = await solrirexSoftDBContext.TblFactorHeaders.AsNoTracking().Where(x => x.YearCode == yearCode && factorNums.Contains(x.FactorNum) && (transferTitleCodes.Contains(x.TitleCode) || x.EnteghalFactorId != null)).Select(x => x.FactorId).ToListAsync();
+            var lines = await solrirexSoftDBContext.VwFactors.AsNoTracking().Where(x => transferIds.Contains(x.FactorId)).ToListAsync();
             // Rows whose destination is this store add quantity, and rows whose source is this
             // store subtract it. Goods that net to zero are dropped below.
             var exported = lines.Where(x => x.StoreMaghsad == strhCode)

@@ -216,8 +216,8 @@ public partial class DatabaseServerPickerViewModel : ObservableObject
         try
         {
             var database = await ShowDatabaseListDialog(softwareCode);
-            // A cancelled or blank choice leaves Database and YearCode unchanged.
-            if (database is null || string.IsNullOrWhiteSpace(database.Value))
+            // A cancelled, blank or "not found" (Value "No") choice leaves Database and YearCode unchanged.
+            if (database is null || string.IsNullOrWhiteSpace(database.Value) || database.Value == "No")
             {
                 return;
             }
@@ -229,7 +229,7 @@ public partial class DatabaseServerPickerViewModel : ObservableObject
                 var year = await ShowDatabaseListDialog("SolrirexPlus");
                 // If the year step is cancelled, any earlier YearCode is kept while Database is
                 // already replaced.
-                if (year != null && !string.IsNullOrWhiteSpace(year.Value))
+                if (year != null && !string.IsNullOrWhiteSpace(year.Value) && year.Value != "No")
                 {
                     YearCode = year.Value;
                 }
@@ -309,8 +309,12 @@ public partial class DatabaseServerPickerViewModel : ObservableObject
         User = model.User ?? "";
         Password = model.Password ?? "";
         YearCode = model.YearCode ?? "";
-        UseSa = !string.IsNullOrEmpty(User);
-        UsePasswordBank = !string.IsNullOrEmpty(Password);
+        // The backing fields are written directly so their handlers neither replace the saved login
+        // with "sa" nor ask for the saved password again.
+        _useSa = !string.IsNullOrEmpty(User);
+        _usePasswordBank = !string.IsNullOrEmpty(Password);
+        OnPropertyChanged(nameof(UseSa));
+        OnPropertyChanged(nameof(UsePasswordBank));
         // This runs last so the fixed SolrirexPlus credentials replace whatever the saved model
         // held.
         ApplySoftwareLock();

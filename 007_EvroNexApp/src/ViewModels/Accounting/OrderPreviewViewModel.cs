@@ -91,8 +91,8 @@ public partial class OrderPreviewViewModel : ObservableObject
     partial void OnIsRegisteringChanged(bool value) => OnPropertyChanged(nameof(CanRegister));
     partial void OnAccountingReadyChanged(bool value) => OnPropertyChanged(nameof(CanRegister));
 
-    /// <summary>مشتری دارای شناسهٔ CRM است ولی هنوز کد حسابداری ندارد.</summary>
-    public bool CustomerMissingAccCode => !IsLoading && _customerId > 0 && string.IsNullOrWhiteSpace(CustomerAccCode);
+    /// <summary>مشتری سند هنوز کد حسابداری ندارد (با یا بدون شناسهٔ CRM).</summary>
+    public bool CustomerMissingAccCode => !IsLoading && string.IsNullOrWhiteSpace(CustomerAccCode);
 
     /// <summary>مشتری یا کالایی از سند هنوز کد حسابداری ندارد — تا رفع نشود
     /// ثبت سند در حسابداری ممکن نیست.</summary>
@@ -238,11 +238,12 @@ public partial class OrderPreviewViewModel : ObservableObject
     [RelayCommand]
     private async Task SetCustomerAccCodeAsync()
     {
-        // With no linked customer there is no CRM record to update.
-        if (_customerId <= 0 || IsRegistering) return;
+        if (IsRegistering) return;
 
         var picked = PickAccCode?.Invoke(false, CustomerName);
         if (picked == null) return;
+        // With no linked customer there is no CRM record to update: the code serves this document only.
+        if (_customerId <= 0) { _overrides.CustomerAccCode = picked.Value.Code; CustomerAccCode = picked.Value.Code; return; }
 
         await RunAccCodeUpdateAsync(
             $"مشتری «{CustomerName}»",

@@ -18,9 +18,10 @@ namespace EvroNex.Core.Accounting.Models.Api
         public void ApplyTo(CrmDocumentDetail detail)
         {
             if (!string.IsNullOrWhiteSpace(CustomerAccCode) &&
-                detail.Customer != null &&
-                string.IsNullOrWhiteSpace(detail.Customer.AccCode))
+                string.IsNullOrWhiteSpace(detail.Customer?.AccCode))
             {
+                // A document with no linked customer takes the picked code for this registration.
+                detail.Customer ??= new CrmDocumentCustomer();
                 detail.Customer.AccCode = CustomerAccCode;
             }
 
