@@ -9,6 +9,9 @@ export ENTERPRISE_CRM_KEY="${ENTERPRISE_CRM_KEY:-local-crm-key}"
 export ENTERPRISE_UPDATE_PORT="${ENTERPRISE_UPDATE_PORT:-5081}"
 export ENTERPRISE_UPDATE_URL="${ENTERPRISE_UPDATE_URL:-http://127.0.0.1:$ENTERPRISE_UPDATE_PORT/}"
 export ENTERPRISE_UPDATE_DIR="${ENTERPRISE_UPDATE_DIR:-$RUN_DIR/update}"
+export ENTERPRISE_APP_PORT="${ENTERPRISE_APP_PORT:-5082}"
+export ENTERPRISE_APP_URL="${ENTERPRISE_APP_URL:-http://127.0.0.1:$ENTERPRISE_APP_PORT/}"
+export ENTERPRISE_AMI_PORT="${ENTERPRISE_AMI_PORT:-5038}"
 SQL_STUB=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 
 wait_port() { # port
@@ -32,6 +35,8 @@ start_stubs() {
     --urls "http://127.0.0.1:$ENTERPRISE_CRM_PORT" --api-key "$ENTERPRISE_CRM_KEY"
   start_dll update "$ENTERPRISE_UPDATE_PORT" stubs/UpdateServer/bin/Debug/net10.0/UpdateServer.dll \
     --urls "http://127.0.0.1:$ENTERPRISE_UPDATE_PORT" --root "$ENTERPRISE_UPDATE_DIR"
+  start_dll app "$ENTERPRISE_APP_PORT" stubs/AppServer/bin/Debug/net10.0/AppServer.dll --urls "http://127.0.0.1:$ENTERPRISE_APP_PORT"
+  start_dll ami "$ENTERPRISE_AMI_PORT" stubs/AmiServer/bin/Debug/net10.0/AmiServer.dll --port "$ENTERPRISE_AMI_PORT"
 }
 
 stop_stubs() {

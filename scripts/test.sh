@@ -8,4 +8,5 @@ source scripts/stubs.sh
 trap stop_stubs EXIT
 dotnet build Enterprise.sln -v q -nologo
 start_stubs
-xvfb-run -a dotnet test Enterprise.sln --no-build -v q -nologo
+# -m:1: one test project at a time, since Mono.Tests and Core.Tests share the stand-ins' data.
+xvfb-run -a dotnet test Enterprise.sln --no-build -v q -nologo -m:1
