@@ -10,6 +10,10 @@ namespace Mono.Tests;
 /// </summary>
 internal static class BrateRioUi
 {
+    // Mono's WindowsFormsSynchronizationContext posts to a control made on the thread that first touches the class:
+    // it is touched here, on the caller's thread, not by a run's short-lived thread, so forms shown later keep their posts.
+    static BrateRioUi() => _ = WindowsFormsSynchronizationContext.AutoInstall;
+
     public static List<string> Run(Func<Task> body, Func<Form, bool?>? onDialog = null, int timeoutMs = 60000)
     {
         var log = new List<string>();

@@ -30,10 +30,6 @@ public class UpdaterTests : IClassFixture<UpdateStandIn>, IDisposable
 
     public UpdaterTests(UpdateStandIn server)
     {
-        // Mono's WindowsFormsSynchronizationContext posts to a control made on the thread that first touches the
-        // class; touched first by BrateRioUi.Run's short-lived thread, it would leave the forms other classes show
-        // on xunit's thread without their posts
-        _ = WindowsFormsSynchronizationContext.AutoInstall;
         var folder = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _dir = Path.Combine(server.Dir, folder);
         _url = server.Url + folder + "/";
