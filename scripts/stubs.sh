@@ -6,6 +6,12 @@ export ENTERPRISE_SQL_SERVER="${ENTERPRISE_SQL_SERVER:-127.0.0.1}"
 export ENTERPRISE_CRM_PORT="${ENTERPRISE_CRM_PORT:-5080}"
 export ENTERPRISE_CRM_URL="${ENTERPRISE_CRM_URL:-http://127.0.0.1:$ENTERPRISE_CRM_PORT/}"
 export ENTERPRISE_CRM_KEY="${ENTERPRISE_CRM_KEY:-local-crm-key}"
+export ENTERPRISE_APP_PORT="${ENTERPRISE_APP_PORT:-5082}"
+export ENTERPRISE_APP_URL="${ENTERPRISE_APP_URL:-http://127.0.0.1:$ENTERPRISE_APP_PORT/}"
+export ENTERPRISE_S3_PORT="${ENTERPRISE_S3_PORT:-5083}"
+export ENTERPRISE_S3_URL="${ENTERPRISE_S3_URL:-http://127.0.0.1:$ENTERPRISE_S3_PORT}"
+export ENTERPRISE_SMS_PORT="${ENTERPRISE_SMS_PORT:-5084}"
+export ENTERPRISE_SMS_URL="${ENTERPRISE_SMS_URL:-http://127.0.0.1:$ENTERPRISE_SMS_PORT/}"
 SQL_STUB=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 
 wait_port() { # port
@@ -27,6 +33,9 @@ start_stubs() {
   start_dll sql "$ENTERPRISE_SQL_PORT" "$SQL_STUB" --port "$ENTERPRISE_SQL_PORT" --data "$RUN_DIR/sql"
   start_dll crm "$ENTERPRISE_CRM_PORT" stubs/CrmServer/bin/Debug/net10.0/CrmServer.dll \
     --urls "http://127.0.0.1:$ENTERPRISE_CRM_PORT" --api-key "$ENTERPRISE_CRM_KEY"
+  start_dll app "$ENTERPRISE_APP_PORT" stubs/AppServer/bin/Debug/net10.0/AppServer.dll --urls "http://127.0.0.1:$ENTERPRISE_APP_PORT"
+  start_dll s3 "$ENTERPRISE_S3_PORT" stubs/S3Server/bin/Debug/net10.0/S3Server.dll --urls "http://127.0.0.1:$ENTERPRISE_S3_PORT" --bucket dallevan
+  start_dll sms "$ENTERPRISE_SMS_PORT" stubs/SmsGateway/bin/Debug/net10.0/SmsGateway.dll --urls "http://127.0.0.1:$ENTERPRISE_SMS_PORT"
 }
 
 stop_stubs() {

@@ -25,7 +25,8 @@ namespace EvveRen.Dialogs
         public int SelectedMonth { get => month; set => month = value; }
         public int SelectedYear { get => year; set => year = value; }
         int dayOfWeek;
-        DateTime dateTime = new DateTime();
+        // Opens on today unless the caller presets a date (year 1 is outside the Persian calendar).
+        DateTime dateTime = DateTime.Now;
 
         public string ShamsiDate { get; set; }
         public string MiladiDate { get; set; }

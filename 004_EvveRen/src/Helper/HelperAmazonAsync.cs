@@ -16,11 +16,13 @@ namespace EvveRen.Helper
         private string _secretKey = string.Empty;
         private string _accessKey= string.Empty;
         private string _endpoint = string.Empty;
+        /// <summary>The endpoint the parameterless overload uses: a setting a host may point elsewhere (default: the code's address).</summary>
+        public static string DefaultEndpoint { get; set; } = "https://s3.ir-thr-at1.arvanstorage.com";
         public HelperAmazonAsync()
         {
             _secretKey = "";
             _accessKey = "";
-            _endpoint = "https://s3.ir-thr-at1.arvanstorage.com";
+            _endpoint = DefaultEndpoint;
 
             var theCreds = new BasicAWSCredentials(_accessKey, _secretKey);
             var s3client = new AmazonS3Config
@@ -49,7 +51,7 @@ namespace EvveRen.Helper
         }
 
         /// <summary>
-        /// The parameterless overload uses the built-in endpoint together with the empty built-in
+        /// The parameterless overload uses DefaultEndpoint together with the empty built-in
         /// keys.
         /// </summary>
         public static HelperAmazonAsync With()

@@ -190,7 +190,7 @@ namespace GalvaNo.Dialogs
                                     // replaces Admin so the caller can read it after OK.
                                     AdminView ad = JsonConvert.DeserializeObject<AdminView>(rout.Result.message.ToString().JDecompress());
                                     Admin = ad;
-                                    new FrmDialog("توجه", "ثبت نام موفقیت آمیز بود\nنام کاربر" + ad.UserName + "\nکلمه عبور:123456").ShowDialog();
+                                    new FrmDialog("توجه", "ثبت نام موفقیت آمیز بود\nنام کاربر" + ad.UserName + "\nکلمه عبور:1234").ShowDialog();
                                     DialogResult = DialogResult.OK;
                                     Close();
                                 }

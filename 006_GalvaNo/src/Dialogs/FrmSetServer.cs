@@ -9,6 +9,10 @@ namespace GalvaNo.Dialogs
     public partial class FrmSetServer : JJDevBaseForm
     {
         private readonly string currentServer;
+        /// <summary>The preset and local servers; a host may point them elsewhere (the stand-in on 127.0.0.1).</summary>
+        public static string PresetServer { get; set; } = "http://app.example/";
+        public static string PresetServer2 { get; set; } = "http://app2.example/";
+        public static string DebugServer { get; set; } = "http://localhost:13060/";
         public string SelectedServerAddress { get; set; }
 
         public FrmSetServer(string server)
@@ -61,7 +65,7 @@ namespace GalvaNo.Dialogs
 
         private void radio_dallevan_CheckedChanged(object sender, EventArgs e)
         {
-            lbl_serveraddress.Text = "http://app.example/";
+            lbl_serveraddress.Text = PresetServer;
             txt_hand.Visible = false;
         }
 
@@ -76,7 +80,7 @@ namespace GalvaNo.Dialogs
         {
             // Both preset addresses select the preset radio; any other address is treated as
             // manual and copied into the text box.
-            if (currentServer == "http://app.example/" || currentServer == "http://app2.example/")
+            if (currentServer == PresetServer || currentServer == PresetServer2)
             {
                 radio_dallevan.Checked = true;
             }
@@ -101,13 +105,13 @@ namespace GalvaNo.Dialogs
                 if (check_debug.Checked)
                 {
                     radiohanded.Checked = true;
-                    txt_hand.Text = "http://localhost:13060/";
+                    txt_hand.Text = DebugServer;
 
                 }
                 else
                 {
                     radio_dallevan.Checked = true;
-                    txt_hand.Text = "http://app.example/";
+                    txt_hand.Text = PresetServer;
                 }
             }
         }

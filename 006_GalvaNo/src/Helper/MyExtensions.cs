@@ -89,6 +89,9 @@ namespace GalvaNo.Helper
 
     public class SolrirexPayamakHelper
     {
+        /// <summary>The gateway's address; a host may point it elsewhere (the stand-in on 127.0.0.1).</summary>
+        public static string GatewayUrl { get; set; } = "https://solrirexpayamak.ir/";
+
         /// <summary>
         /// Never throws for network or gateway failures; every exception is folded into HasError
         /// and ErrorMessage, and FetchData holds the raw response text unparsed.
@@ -98,7 +101,7 @@ namespace GalvaNo.Helper
             ResponseApi<string> res = new ResponseApi<string>();
             try
             {
-                var httpWebReq = (HttpWebRequest)WebRequest.Create("https://solrirexpayamak.ir/class/sms/restful/sendSms_OneToMany.php");
+                var httpWebReq = (HttpWebRequest)WebRequest.Create(GatewayUrl + "class/sms/restful/sendSms_OneToMany.php");
                 httpWebReq.Method = "POST";
                 httpWebReq.ContentType = "application/json";
 
@@ -149,7 +152,7 @@ namespace GalvaNo.Helper
             ResponseApi<string> res = new ResponseApi<string>();
             try
             {
-                var httpWebReq = (HttpWebRequest)WebRequest.Create("https://solrirexpayamak.ir/class/sms/restful/getData.php");
+                var httpWebReq = (HttpWebRequest)WebRequest.Create(GatewayUrl + "class/sms/restful/getData.php");
                 httpWebReq.Method = "POST";
                 httpWebReq.ContentType = "application/json";
 

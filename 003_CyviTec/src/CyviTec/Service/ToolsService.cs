@@ -12,8 +12,11 @@ namespace CyviTec.Service
 {
     public class ToolsService : IToolsService
     {
+        /// <summary>The auth-code server and the location server: settings a host may point elsewhere (defaults: the code's addresses).</summary>
+        public static string ServerUrl { get; set; } = "http://203.0.113.10:4732/";
+        public static string LocationsUrl { get; set; } = "http://app.locations.example/";
         private RestApi _rest;
-        private string baseurl = "http://203.0.113.10:4732/";
+        private string baseurl = ServerUrl;
         public ToolsService()
         {
             _rest = new RestApi();
@@ -32,7 +35,7 @@ namespace CyviTec.Service
             try
             {
                 string uri = $"api/Tools/GetLocation/{level}/{parent}";
-                ResultApi<JObject> result = await _rest.RunService<JObject>(RESTType.GET, "http://app.locations.example/", uri, null);
+                ResultApi<JObject> result = await _rest.RunService<JObject>(RESTType.GET, LocationsUrl, uri, null);
                 if (result.IsSuccess)
                 {
                     JObject data = JObject.Parse(result.Result.ToString());
@@ -85,7 +88,7 @@ namespace CyviTec.Service
             try
             {
                 string uri = $"api/Tools/GetLocation/-1/{id}";
-                ResultApi<JObject> result = await _rest.RunService<JObject>(RESTType.GET, "http://app.locations.example/", uri, null);
+                ResultApi<JObject> result = await _rest.RunService<JObject>(RESTType.GET, LocationsUrl, uri, null);
                 if (result.IsSuccess)
                 {
                     var res1 = JsonConvert.DeserializeObject<ResponseApi<LocateView>>(result.Result.ToString());
