@@ -12,6 +12,10 @@ export ENTERPRISE_UPDATE_DIR="${ENTERPRISE_UPDATE_DIR:-$RUN_DIR/update}"
 export ENTERPRISE_APP_PORT="${ENTERPRISE_APP_PORT:-5082}"
 export ENTERPRISE_APP_URL="${ENTERPRISE_APP_URL:-http://127.0.0.1:$ENTERPRISE_APP_PORT/}"
 export ENTERPRISE_AMI_PORT="${ENTERPRISE_AMI_PORT:-5038}"
+export ENTERPRISE_S3_PORT="${ENTERPRISE_S3_PORT:-5083}"
+export ENTERPRISE_S3_URL="${ENTERPRISE_S3_URL:-http://127.0.0.1:$ENTERPRISE_S3_PORT}"
+export ENTERPRISE_SMS_PORT="${ENTERPRISE_SMS_PORT:-5084}"
+export ENTERPRISE_SMS_URL="${ENTERPRISE_SMS_URL:-http://127.0.0.1:$ENTERPRISE_SMS_PORT/}"
 SQL_STUB=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 
 wait_port() { # port
@@ -37,6 +41,8 @@ start_stubs() {
     --urls "http://127.0.0.1:$ENTERPRISE_UPDATE_PORT" --root "$ENTERPRISE_UPDATE_DIR"
   start_dll app "$ENTERPRISE_APP_PORT" stubs/AppServer/bin/Debug/net10.0/AppServer.dll --urls "http://127.0.0.1:$ENTERPRISE_APP_PORT"
   start_dll ami "$ENTERPRISE_AMI_PORT" stubs/AmiServer/bin/Debug/net10.0/AmiServer.dll --port "$ENTERPRISE_AMI_PORT"
+  start_dll s3 "$ENTERPRISE_S3_PORT" stubs/S3Server/bin/Debug/net10.0/S3Server.dll --urls "http://127.0.0.1:$ENTERPRISE_S3_PORT" --bucket dallevan
+  start_dll sms "$ENTERPRISE_SMS_PORT" stubs/SmsGateway/bin/Debug/net10.0/SmsGateway.dll --urls "http://127.0.0.1:$ENTERPRISE_SMS_PORT"
 }
 
 stop_stubs() {
