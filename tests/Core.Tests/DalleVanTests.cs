@@ -74,10 +74,9 @@ public class DalleVanTests
         {
             var status = _sync.LastStatus(result.Code)!;
             Assert.Equal((result.Ok, result.Message), (status.Ok, status.Message));
-            // A code the builder could not build is reported with its reason and nothing of it is sent.
+            Assert.True(result.Ok, result.Code + ": " + result.Message);
             var received = await http.GetFromJsonAsync<JsonElement>($"api/v2/sync/{result.Code}");
-            Assert.Equal(result.Ok, received.GetProperty("FetchData").GetArrayLength() > 0);
-            Assert.True(result.Ok || result.Message.Length > 0);
+            Assert.True(received.GetProperty("FetchData").GetArrayLength() > 0, result.Code + " sent no rows");
         }
     }
 }
