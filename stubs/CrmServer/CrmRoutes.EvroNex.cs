@@ -18,31 +18,10 @@ namespace CrmServer
         {
             const string P = "/api/public/v1/accounting";
 
-            // The lookups themselves are Program.cs's; the acc_code_missing filter reads the CRM's own records instead.
-            app.Use(async (ctx, next) =>
-            {
-                var path = ctx.Request.Path.Value ?? "";
-                if (!HttpMethods.IsGet(ctx.Request.Method) || ctx.Request.Query["acc_code_missing"] != "true"
-                    || (path != P + "/customers/lookup" && path != P + "/products/lookup"))
-                {
-                    await next();
-                    return;
-                }
-                var q = ctx.Request.Query;
-                int limit = Math.Clamp(int.TryParse(q["limit"], out var l) ? l : 500, 1, 2000);
-                long cursor = long.TryParse(q["cursor"], out var c) ? c : 0;
-                var rows = path.EndsWith("/customers/lookup")
-                    ? Missing(store.CrmCustomers, x => x.AccCode, x => x.Name, cursor, limit)
-                    : Missing(store.CrmProducts, x => x.AccCode, x => x.Name, cursor, limit);
-                var page = rows.Take(limit).ToList();
-                await Reply(200, new CrmLookupResponse { Data = page, Meta = new CrmCursorMeta { NextCursor = rows.Count > limit ? page[^1].Id : null } })
-                    .ExecuteAsync(ctx);
-            });
-
             app.MapGet(P + "/customers/{id:long}", (long id) =>
             {
                 lock (store.CrmCustomers)
-                    return store.CrmCustomers.TryGetValue(id, out var c) ? Reply(200, new { Success = true, Data = c }) : NotFound();
+                    return store.CrmCustomers.TryGetValue(id, out var c) ? Json(200, new { Success = true, Data = c }) : NotFound();
             });
 
             app.MapMethods(P + "/customers/{id:long}/accounting-code", new[] { "PATCH" }, async (long id, HttpRequest r) =>
@@ -57,14 +36,14 @@ namespace CrmServer
             {
                 var req = await Read<ProductGroupsRequest>(r);
                 if (req?.Items is null || string.IsNullOrWhiteSpace(req.BatchId))
-                    return Reply(422, new { Success = false, Message = "batch_id and items are required" });
+                    return Json(422, new { Success = false, Message = "batch_id and items are required" });
                 if (req.Items.Count > 2000)
-                    return Reply(413, new { Success = false, Message = "Too many items" });
+                    return Json(413, new { Success = false, Message = "Too many items" });
                 var (job, isNew) = store.NewJob(req.BatchId);
                 if (!isNew)
-                    return Reply(200, new CrmBulkUpsertResponse { Success = true, Status = "already_processed", SyncJobId = job.Id, Summary = job.Summary });
+                    return Json(200, new CrmBulkUpsertResponse { Success = true, Status = "already_processed", SyncJobId = job.Id, Summary = job.Summary });
                 job.Work = Task.Run(() => job.Run(req.Items, store.ProductGroups, g => g.AccCode, g => g.Name));
-                return Reply(200, new CrmBulkUpsertResponse { Success = true, Status = "queued", SyncJobId = job.Id });
+                return Json(200, new CrmBulkUpsertResponse { Success = true, Status = "queued", SyncJobId = job.Id });
             });
 
             IResult SetCode<TRecord, TLine>(CrmAccountingCodeRequest? body, Dictionary<long, TRecord> records, long id,
@@ -72,7 +51,7 @@ namespace CrmServer
                 Func<CrmDocumentDetail, IEnumerable<TLine>> lines, Action<TLine, string> setLine)
             {
                 var code = body?.AccCode?.Trim();
-                if (string.IsNullOrEmpty(code)) return Reply(422, new { Success = false, Message = "AccCode is required" });
+                if (string.IsNullOrEmpty(code)) return Json(422, new { Success = false, Message = "AccCode is required" });
                 lock (records)
                 {
                     if (!records.TryGetValue(id, out var record)) return NotFound();
@@ -82,28 +61,23 @@ namespace CrmServer
                     lock (docs)
                         foreach (var line in docs.Values.SelectMany(lines).ToList())
                             setLine(line, code);
-                return Reply(200, new CrmAccountingCodeResponse { Success = true, Message = "updated" });
+                return Json(200, new CrmAccountingCodeResponse { Success = true, Message = "updated" });
             }
         }
 
-        static List<CrmLookupItem> Missing<T>(Dictionary<long, T> records, Func<T, string?> code, Func<T, string?> name, long cursor, int limit)
+        /// <summary>A lookup page of the CRM's own records that have no accounting code yet.</summary>
+        internal static IResult Missing<T>(HttpRequest r, Dictionary<long, T> records, Func<T, string?> code, Func<T, string?> name)
         {
+            var q = r.Query;
+            int limit = Math.Clamp(int.TryParse(q["limit"], out var l) ? l : 500, 1, 2000);
+            long cursor = long.TryParse(q["cursor"], out var c) ? c : 0;
+            List<CrmLookupItem> rows;
             lock (records)
-                return records.Where(x => x.Key > cursor && string.IsNullOrWhiteSpace(code(x.Value)))
+                rows = records.Where(x => x.Key > cursor && string.IsNullOrWhiteSpace(code(x.Value)))
                     .OrderBy(x => x.Key).Take(limit + 1)
                     .Select(x => new CrmLookupItem { Id = x.Key, AccCode = "", Name = name(x.Value) }).ToList();
-        }
-
-        static IResult Reply(int status, object body) =>
-            Results.Content(JsonConvert.SerializeObject(body), "application/json", null, status);
-
-        static IResult NotFound() => Reply(404, new { Success = false, Message = "Not found" });
-
-        static async Task<T?> Read<T>(HttpRequest r)
-        {
-            using var reader = new StreamReader(r.Body);
-            try { return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync()); }
-            catch (JsonException) { return default; }
+            var page = rows.Take(limit).ToList();
+            return Json(200, new CrmLookupResponse { Data = page, Meta = new CrmCursorMeta { NextCursor = rows.Count > limit ? page[^1].Id : null } });
         }
     }
 

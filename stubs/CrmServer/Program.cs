@@ -4,6 +4,7 @@ using BrateRio.Models.Api;
 using BrateRio.Models.Api.Dto;
 using CrmServer;
 using Newtonsoft.Json;
+using static CrmServer.CrmRoutes;
 
 var builder = WebApplication.CreateBuilder(args);
 var apiKey = builder.Configuration["api-key"] ?? "local-crm-key";
@@ -33,8 +34,11 @@ app.MapPost(P + "/customers/bulk-upsert", async (HttpRequest r) =>
     Upsert(await Read<CrmBulkUpsertRequest<CrmCustomerDto>>(r), store.Customers, c => c.AccCode, c => c.Name));
 app.MapPost(P + "/products/bulk-upsert", async (HttpRequest r) =>
     Upsert(await Read<CrmBulkUpsertRequest<CrmProductDto>>(r), store.Products, c => c.AccCode, c => c.Name));
-app.MapGet(P + "/customers/lookup", (HttpRequest r) => Lookup(r, store.Customers, c => c.Name, c => c.Active));
-app.MapGet(P + "/products/lookup", (HttpRequest r) => Lookup(r, store.Products, c => c.Name, c => c.Active != 0));
+// acc_code_missing=true lists the CRM's own records still without an accounting code (CrmRoutes.EvroNex.cs).
+app.MapGet(P + "/customers/lookup", (HttpRequest r) => r.Query["acc_code_missing"] == "true"
+    ? Missing(r, store.CrmCustomers, c => c.AccCode, c => c.Name) : Lookup(r, store.Customers, c => c.Name, c => c.Active));
+app.MapGet(P + "/products/lookup", (HttpRequest r) => r.Query["acc_code_missing"] == "true"
+    ? Missing(r, store.CrmProducts, c => c.AccCode, c => c.Name) : Lookup(r, store.Products, c => c.Name, c => c.Active != 0));
 
 app.MapGet(P + "/sync-jobs/{id:long}", async (long id) =>
 {
@@ -91,18 +95,6 @@ foreach (var (kind, docs) in new[] { ("invoices", store.Invoices), ("quotes", st
 CrmRoutes.MapAll(app, store, apiKey);
 app.Run();
 
-IResult Json(int status, object body) =>
-    Results.Content(JsonConvert.SerializeObject(body), "application/json", null, status);
-
-IResult NotFound() => Json(404, new { Success = false, Message = "Not found" });
-
-static async Task<T?> Read<T>(HttpRequest r)
-{
-    using var reader = new StreamReader(r.Body);
-    try { return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync()); }
-    catch (JsonException) { return default; }
-}
-
 IResult Upsert<T>(CrmBulkUpsertRequest<T>? req, Dictionary<string, Row<T>> table, Func<T, string?> key, Func<T, string?> name)
 {
     if (req?.Items is null || string.IsNullOrWhiteSpace(req.BatchId) || req.Mode != "upsert")
@@ -149,5 +141,17 @@ namespace CrmServer
 
         /// <summary>The VoIP paths: events, heartbeat, commands (CrmRoutes.Voip.cs).</summary>
         static partial void MapVoip(WebApplication app, CrmStore store, string apiKey);
+
+        internal static IResult Json(int status, object body) =>
+            Results.Content(JsonConvert.SerializeObject(body), "application/json", null, status);
+
+        internal static IResult NotFound() => Json(404, new { Success = false, Message = "Not found" });
+
+        internal static async Task<T?> Read<T>(HttpRequest r)
+        {
+            using var reader = new StreamReader(r.Body);
+            try { return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync()); }
+            catch (JsonException) { return default; }
+        }
     }
 }
