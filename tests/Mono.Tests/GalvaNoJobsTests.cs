@@ -252,6 +252,8 @@ public class GalvaNoJobsTests
     public void Gallery_UploadsToS3AndTheServer_ListsIt_ThenDeletesItFromBoth()
     {
         GlobalConstant.S3_endpoint = S3;
+        // Mono's file dialog opens on the desktop folder, which a fresh machine without a desktop session lacks.
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
         var image = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
         using (var bmp = new Bitmap(8, 8)) bmp.Save(image, ImageFormat.Png);
         var fileDialog = typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic)!;
