@@ -163,7 +163,7 @@ namespace CalsaNor.Forms.Products
 
                 // groupFilter holds the selected node's code plus its direct children only.
                 // Products in deeper descendants are not matched.
-                ls = as_products.Where(x => groupFilter.ToArray().Contains(x.Category) && !x.Deleted).ToList();
+                ls = as_products.Where(x => groupFilter.ToArray().Contains(x.CatAccCode) && !x.Deleted).ToList();
 
             }
             else
@@ -240,10 +240,10 @@ namespace CalsaNor.Forms.Products
             treeView1.SelectedNode = deleted.Parent;
             // Hides products of the removed category and its direct children. They stay in
             // as_products so btnBack can restore them.
-            as_products.Where(x => x.Category == deleted.Name).ToList().ForEach(x => x.Deleted = true);
+            as_products.Where(x => x.CatAccCode == deleted.Name).ToList().ForEach(x => x.Deleted = true);
             for (int i = 0; i < deleted.Nodes.Count; i++)
             {
-                as_products.Where(x => x.Category == deleted.Nodes[i].Name).ToList().ForEach(x => x.Deleted = true);
+                as_products.Where(x => x.CatAccCode == deleted.Nodes[i].Name).ToList().ForEach(x => x.Deleted = true);
             }
 
             groupFilter.Clear();
@@ -256,7 +256,7 @@ namespace CalsaNor.Forms.Products
             // rootName is kept so btnBack can find the parent again after the node is detached.
             // Only the most recent removal is remembered.
             rootName = deleted.Parent.Name;
-            treeView1.Nodes.Remove(deleted);
+            deleted.Remove();
             if (deleted != null)
             {
                 btnBack.Visible = true;
@@ -271,10 +271,10 @@ namespace CalsaNor.Forms.Products
                 // Reattaches the node under the first node named rootName anywhere in the tree. It
                 // then unhides the same products that btnDelete hid.
                 treeView1.Nodes.Find(rootName, true)[0].Nodes.Add(deleted);
-                as_products.Where(x => x.Category == deleted.Name).ToList().ForEach(x => x.Deleted = false);
+                as_products.Where(x => x.CatAccCode == deleted.Name).ToList().ForEach(x => x.Deleted = false);
                 for (int i = 0; i < deleted.Nodes.Count; i++)
                 {
-                    as_products.Where(x => x.Category == deleted.Nodes[i].Name).ToList().ForEach(x => x.Deleted = false);
+                    as_products.Where(x => x.CatAccCode == deleted.Nodes[i].Name).ToList().ForEach(x => x.Deleted = false);
                 }
                 groupFilter.Clear();
                 groupFilter.Add(deleted.Parent.Name);

@@ -36,9 +36,9 @@ public class SolrirexPlusProductCategory : BaseEntity
             .ToListAsync()
             ;
 
-        // Parents are returned as built here, with no "0" filled in for roots as
-        // SolrirexPlusProduct.FetchCategoryList does.
+        // Root groups get Parent "0", as in SolrirexPlusProduct.FetchCategoryList.
         var categories = SolrirexPlusCategoryTree.Build(x).ToCategories();
+        categories.Where(c => string.IsNullOrEmpty(c.Parent)).ToList().ForEach(c => c.Parent = "0");
         return categories;
     }
 }
