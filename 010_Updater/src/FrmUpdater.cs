@@ -66,6 +66,7 @@ namespace Updater
                     iconFile = "luncher.ico";
                     break;
                 case "EvroNex":
+                case "BrateRioAccConnector":
                     title = "بروزرسان اتصال دهنده gardevan CRM";
                     logoFile = null;
                     iconFile = "luncher.ico";

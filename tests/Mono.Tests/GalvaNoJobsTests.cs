@@ -126,10 +126,12 @@ public class GalvaNoJobsTests
     public void Roles_EditsThePatternAndMenuLabels_IntoTheLimitsJson()
     {
         string limits = "";
+        object allowed = null!;
         Script(async () =>
         {
             var frm = ShowRoles("[{\"C\":101,\"S\":1},{\"C\":501,\"S\":1,\"V\":\"7\"}]");
             await Until(() => Find<DataGridView>(frm, "dataGridView1").RowCount > 0);
+            allowed = Row(frm, 101).Cells["Status"].Value;
             Row(frm, 102).Cells["Status"].Value = 1;
             Row(frm, 501).Cells["Value"].Value = "2";
             Find<ComboBox>(frm, "combo_category").SelectedValue = 3L;
@@ -148,6 +150,7 @@ public class GalvaNoJobsTests
 
         Assert.Equal(Limits("[{C:101,S:1},{C:102,S:1},{C:501,S:1,V:'3'},{C:502,S:0,V:'خالی'},{C:503,S:0,V:'خالی'},{C:505,S:0,V:'خالی'}," +
             "{C:509,S:1,V:'{\"en\":\"En\",\"tl\":\"Te\",\"mo\":\"Mo\",\"em\":\"Em\",\"ad\":\"Ad\",\"ro\":\"Ro\"}'}]").ToString(), Limits(limits).ToString());
+        Assert.Equal(true, allowed);
         Assert.Equal(1, LimitsAccess.CheckAccess(102, 0, "", limits).Access);
         Assert.Equal(0, LimitsAccess.CheckAccess(502, 0, "", limits).Access);
     }
@@ -272,6 +275,8 @@ public class GalvaNoJobsTests
             var edit = await WaitFor(() => Open<FrmAddEditMedia>());
             edit.Controls.OfType<TextBox>().Single().Text = "ویترین";
             var browseButton = edit.Controls.OfType<Button>().First();
+            Click(edit.Controls.OfType<Button>().Last());
+            await Until(() => said.Count == 1);
             Click(browseButton);
             var browse = await WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == fileDialog));
             browse.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = image;
@@ -287,7 +292,7 @@ public class GalvaNoJobsTests
             await Until(() => files.Items.Count == 0);
         }, said, typeof(FrmAddEditMedia), fileDialog);
 
-        Assert.Empty(said);
+        Assert.Equal(new[] { "تصویر را انتخاب کنید" }, said);
         Assert.StartsWith(S3 + "/dallevan/", url);
         Assert.Equal(200, listed);
         Assert.Equal(404, (int)new HttpClient().GetAsync(url).Result.StatusCode);

@@ -219,7 +219,7 @@ namespace GalvaNo.Dialogs
                         int code = Convert.ToInt32(orginalList.Rows[i]["Code"]);
                         if (Convert.ToInt32(dataGridView1.Rows[j].Cells["Code"].Value) == code)
                         {
-                            dataGridView1.Rows[j].Cells["Status"].Value = Convert.ToInt32(orginalList.Rows[i]["Status"]);
+                            dataGridView1.Rows[j].Cells["Status"].Value = Convert.ToInt32(orginalList.Rows[i]["Status"]) > 0;
                             if (Convert.ToChar(dataGridView1.Rows[j].Cells["ValueType"].Value) == 'T')
                             {
                                 dataGridView1.Rows[j].Cells["Value"].Value = Convert.ToString(orginalList.Rows[i]["Value"]);

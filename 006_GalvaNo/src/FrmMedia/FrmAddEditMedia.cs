@@ -53,6 +53,11 @@ namespace GalvaNo.FrmMedia
 
         private async void btn_save_Click(object sender, EventArgs e)
         {
+            if (_media.ID == 0 && _filePath.Length == 0)
+            {
+                MyMessageBox("تصویر را انتخاب کنید");
+                return;
+            }
             if (_filePath.Length > 0)
             {
                 Enabled = false;

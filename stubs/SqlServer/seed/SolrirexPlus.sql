@@ -71,7 +71,7 @@ INSERT INTO tbl_Unit(Code, Cname) VALUES (1, 'عدد'), (2, 'کیلوگرم');
 INSERT INTO tbl_StoreHouse(Code, Cname, Comment) VALUES (1, 'انبار مرکزی', ''), (2, 'انبار فروشگاه', '');
 INSERT INTO tbl_GoodsGroup(G1code, G2code, G3code, Cname, IsService) VALUES (1, 0, 0, 'مواد غذایی', 0), (1, 1, 0, 'لبنیات', 0), (2, 0, 0, 'خدمات', 1);
 INSERT INTO tbl_Goods(Id, Code, Cname, G1code, G2code, G3code, UnitCode, Price1, Price2, Barcode, IsActive, IsService, Tax) VALUES
- (1, '1001', 'شیر', 1, 1, 0, 1, 50000, 48000, '6260000000011', 1, 0, 10), (2, '1002', 'پنیر', 1, 1, 0, 2, 250000, 240000, '6260000000028', 1, 0, 10);
+ (1, '1001', 'شیر', 1, 1, 0, 1, 50000, 48000, '6260000000011', 0, 0, 10), (2, '1002', 'پنیر', 1, 1, 0, 2, 250000, 240000, '6260000000028', 0, 0, 10);
 INSERT INTO tbl_FactorHeader(FactorId, YearCode, FactorNum, FactorDate, TitleCode, HesabK, HesabM, HesabT1, HesabT2, UserIdReg, CalcTax, Tabdil) VALUES (1, 1, 1, '1403/01/10', 2, 11, 1, 0, 2, 1, 0, 0);
 INSERT INTO tbl_FactorDetail(Id, FactorId, YearCode, StoreCode, Io, GoodsCode, Tedad, TedadFari, Price) VALUES (1, 1, 1, 1, 1, '1001', 100, 100, 40000), (2, 1, 1, 1, 1, '1002', 20, 20, 200000);
 -- Two sales in one consolidated havale (TitleCode 200) with its driver, their vouchers, a dealer on the first sale,
