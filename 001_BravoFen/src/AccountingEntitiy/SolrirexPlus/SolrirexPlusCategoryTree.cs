@@ -191,13 +191,13 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
         /// <summary>تبدیل گره‌های درخت به فهرست دسته‌بندی‌ها.</summary>
         public List<Category> ToCategories()
         {
-            // Nodes come out in creation order, so every parent comes before its children. Orphan
-            // nodes placed at the root have a null Parent, just like real roots.
+            // Nodes come out in creation order, so every parent comes before its children. Roots,
+            // and orphan nodes placed at the root, get Parent "0".
             return Nodes.Select(n => new Category
             {
                 Code = n.Code,
                 Name = n.Name,
-                Parent = n.ParentCode,
+                Parent = n.ParentCode ?? "0",
                 Active = true,
                 ChieldCount = n.Children.Count,
             }).ToList();

@@ -100,17 +100,7 @@ public class SolrirexPlusProduct : BaseEntity
             ;
 
         _categoryTree = SolrirexPlusCategoryTree.Build(x);
-        var categories = _categoryTree.ToCategories();
-        foreach (var item in categories)
-        {
-            // Root groups get Parent "0" rather than null or empty.
-            if (string.IsNullOrEmpty(item.Parent))
-            {
-                item.Parent = "0";
-            }
-        }
-
-        return categories;
+        return _categoryTree.ToCategories();
     }
 
     public async Task<ResponseAcc<Product?>> Fetch(string code)

@@ -36,9 +36,7 @@ public class SolrirexPlusProductCategory : BaseEntity
             .ToListAsync()
             ;
 
-        // Root groups get Parent "0", as in SolrirexPlusProduct.FetchCategoryList.
         var categories = SolrirexPlusCategoryTree.Build(x).ToCategories();
-        categories.Where(c => string.IsNullOrEmpty(c.Parent)).ToList().ForEach(c => c.Parent = "0");
         return categories;
     }
 }
