@@ -36,6 +36,7 @@ internal sealed class TrayIconService : IDisposable
             Icon = LoadAppIcon(),
             ContextMenu = contextMenu
         };
+        _taskbarIcon.ForceCreate(false);
 
         // Double-clicking the icon does the same as the open menu item.
         _taskbarIcon.TrayMouseDoubleClick += (_, _) => _onOpen();
