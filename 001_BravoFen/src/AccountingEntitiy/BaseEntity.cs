@@ -105,10 +105,9 @@ namespace BravoFen.AccountingEntitiy
                     else
                     {
                         object value = dr[column.ColumnName];
-                        // A DBNull reaching a non-nullable property becomes "" for strings and
-                        // boxed 0 for everything else. Convert.ChangeType then turns the 0 into
-                        // the property type, and it throws where no conversion from int exists,
-                        // for example DateTime.
+                        // A DBNull reaching a non-nullable property becomes "" for strings, the
+                        // type's default for value types and boxed 0 for everything else.
+                        // Convert.ChangeType then turns that value into the property type.
                         if (value == DBNull.Value)
                         {
                             if (pro.PropertyType == typeof(string))
@@ -116,7 +115,7 @@ namespace BravoFen.AccountingEntitiy
                                 value = String.Empty;
                             }
                             else
-                                value = 0;
+                                value = pro.PropertyType.IsValueType ? Activator.CreateInstance(pro.PropertyType) : 0;
                         }
                         if (pro.Name == column.ColumnName)
                             pro.SetValue(obj, Convert.ChangeType(value, pro.PropertyType), null);
