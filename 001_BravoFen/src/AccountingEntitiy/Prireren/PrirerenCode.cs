@@ -125,9 +125,9 @@ namespace BravoFen.AccountingEntitiy.Prireren
             try
             {
                 var prireren=JsonConvert.DeserializeObject<List<PrirerenCode>>(file).FirstOrDefault(x=>x.Name==name);
-                // path from the file is returned only when deserialization throws. On success the
+                // A name found in the file returns its stored path. Otherwise the
                 // switch returns a fixed base code, or null for unlisted names.
-                if(prireren !=null )path=prireren.Path;
+                if(prireren !=null )return prireren.Path;
                 switch (name)
                 {
                     case "Kala":return BaseKala;
