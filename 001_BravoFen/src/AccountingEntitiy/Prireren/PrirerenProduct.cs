@@ -68,9 +68,9 @@ namespace BravoFen.AccountingEntitiy.Prireren
             p.Name = x.CName;
             p.LatinName = x.CLatin;
             p.Barcode = x.Barcode;
-            // Returns an empty string when the id is null or not positive; an id with no matching
-            // row throws a null reference instead.
-            p.UnitMain = volId1 > 0 ? sp.CountVolumes.FirstOrDefault(t => t.CID == volId1).Cname : "";
+            // Returns an empty string when the id is null or not positive, or when no row
+            // matches the id.
+            p.UnitMain = volId1 > 0 ? sp.CountVolumes.FirstOrDefault(t => t.CID == volId1)?.Cname ?? "" : "";
             p.Equal = Convert.ToDouble(System.Math.Round((decimal)(x.Equal ?? 0m), 2));
             p.Description = x.Other;
             // Prices round to whole units with banker's rounding, so 12.5 becomes 12 and 13.5
@@ -88,7 +88,7 @@ namespace BravoFen.AccountingEntitiy.Prireren
             p.OrderPoint = Convert.ToDouble((object)x.OrderPoint);
             p.TaxPercent = System.Math.Round((decimal)(x.AvarezPercent ?? 0m), 2);
             p.Discount1 = System.Math.Round((decimal)(x.DiscontPer ?? 0m), 2);
-            p.UnitSub = volId2 > 0 ? sp.CountVolumes.FirstOrDefault(t => t.CID == volId2).Cname : "";
+            p.UnitSub = volId2 > 0 ? sp.CountVolumes.FirstOrDefault(t => t.CID == volId2)?.Cname ?? "" : "";
             p.DealTasviehDays = x.TasvieDate;
             return p;
         }
