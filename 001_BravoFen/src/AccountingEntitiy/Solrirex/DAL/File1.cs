@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using System;
+using System.Globalization;
 using System.Data.SqlClient;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL
@@ -232,7 +233,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Bed)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "Bed='" + this.Bed.ToString() + "'";
+                                    z_sep + "Bed='" + this.Bed.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -365,7 +366,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_GoodsCode)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "GoodsCode='" + this.GoodsCode.ToString() + "'";
+                                    z_sep + "GoodsCode='" + this.GoodsCode.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -555,7 +556,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_GoodsDiscont)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "GoodsDiscont='" + this.GoodsDiscont.ToString() + "'";
+                                    z_sep + "GoodsDiscont='" + this.GoodsDiscont.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -574,7 +575,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Tedad)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "Tedad='" + this.Tedad.ToString() + "'";
+                                    z_sep + "Tedad='" + this.Tedad.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -688,7 +689,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Price)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "Price='" + this.Price.ToString() + "'";
+                                    z_sep + "Price='" + this.Price.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -783,7 +784,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Pocket)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "Pocket='" + this.Pocket.ToString() + "'";
+                                    z_sep + "Pocket='" + this.Pocket.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -821,7 +822,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Remain)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "Remain='" + this.Remain.ToString() + "'";
+                                    z_sep + "Remain='" + this.Remain.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -935,7 +936,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Discont)
                 {
                     _zWhereClause = _zWhereClause +
-                                    z_sep + "Discont='" + this.Discont.ToString() + "'";
+                                    z_sep + "Discont='" + this.Discont.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
 
@@ -1187,7 +1188,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (this.z_bool.m_Price)
             {
-                z_sql = z_sql + z_sep + "'" + this.m_Price.ToString() + "'";
+                z_sql = z_sql + z_sep + "'" + this.m_Price.ToString(CultureInfo.InvariantCulture) + "'";
                 z_sep = " , ";
             }
             if (this.z_bool.m_ACC_T)
@@ -1226,7 +1227,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (this.z_bool.m_Price)
             {
-                z_sql = z_sql + z_sep + "Price='" + this.m_Price.ToString() + "'";
+                z_sql = z_sql + z_sep + "Price='" + this.m_Price.ToString(CultureInfo.InvariantCulture) + "'";
                 z_sep = " , ";
             }
             if (this.z_bool.m_ACC_T)
@@ -1258,7 +1259,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (this.z_WhereClause.z_bool.m_Price)
             {
-                z_sql = z_sql + z_sep + "Price='" + this.z_WhereClause.Price.ToString() + "'";
+                z_sql = z_sql + z_sep + "Price='" + this.z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 z_sep = " AND ";
             }
             if (this.z_WhereClause.z_bool.m_ACC_T)
@@ -1302,7 +1303,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (this.z_WhereClause.z_bool.m_Price)
             {
-                z_sql = z_sql + z_sep + "Price='" + this.z_WhereClause.Price.ToString() + "'";
+                z_sql = z_sql + z_sep + "Price='" + this.z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 z_sep = " AND ";
             }
             if (this.z_WhereClause.z_bool.m_ACC_T)
@@ -1345,7 +1346,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (this.z_WhereClause.z_bool.m_Price)
             {
-                z_sql = z_sql + z_sep + "Price='" + this.z_WhereClause.Price.ToString() + "'";
+                z_sql = z_sql + z_sep + "Price='" + this.z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 z_sep = " AND ";
             }
             if (this.z_WhereClause.z_bool.m_ACC_T)
@@ -1442,7 +1443,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 if (this.z_bool.m_Price)
                 {
                     this._zWhereClause = this._zWhereClause +
-                                         z_sep + "Price='" + this.Price.ToString() + "'";
+                                         z_sep + "Price='" + this.Price.ToString(CultureInfo.InvariantCulture) + "'";
                     z_sep = " AND ";
                 }
             }
