@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 {
@@ -975,7 +976,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Bed)
             {
-                x += d + "'" + m_Bed.ToString() + "'";
+                x += d + "'" + m_Bed.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Sanad_Num)
@@ -1010,7 +1011,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_GoodsCode)
             {
-                x += d + "'" + m_GoodsCode.ToString() + "'";
+                x += d + "'" + m_GoodsCode.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Acc_T)
@@ -1060,12 +1061,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_GoodsDiscont)
             {
-                x += d + "'" + m_GoodsDiscont.ToString() + "'";
+                x += d + "'" + m_GoodsDiscont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Tedad)
             {
-                x += d + "'" + m_Tedad.ToString() + "'";
+                x += d + "'" + m_Tedad.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_F4)
@@ -1095,7 +1096,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price)
             {
-                x += d + "'" + m_Price.ToString() + "'";
+                x += d + "'" + m_Price.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_TitleCode)
@@ -1120,7 +1121,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Pocket)
             {
-                x += d + "'" + m_Pocket.ToString() + "'";
+                x += d + "'" + m_Pocket.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Driver_M)
@@ -1130,7 +1131,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Remain)
             {
-                x += d + "'" + m_Remain.ToString() + "'";
+                x += d + "'" + m_Remain.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Driver_T)
@@ -1160,7 +1161,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Discont)
             {
-                x += d + "'" + m_Discont.ToString() + "'";
+                x += d + "'" + m_Discont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_IO)
@@ -1217,7 +1218,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Bed)
             {
-                x += d + "Bed='" + m_Bed.ToString() + "'";
+                x += d + "Bed='" + m_Bed.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Sanad_Num)
@@ -1252,7 +1253,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_GoodsCode)
             {
-                x += d + "GoodsCode='" + m_GoodsCode.ToString() + "'";
+                x += d + "GoodsCode='" + m_GoodsCode.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Acc_T)
@@ -1302,12 +1303,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_GoodsDiscont)
             {
-                x += d + "GoodsDiscont='" + m_GoodsDiscont.ToString() + "'";
+                x += d + "GoodsDiscont='" + m_GoodsDiscont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Tedad)
             {
-                x += d + "Tedad='" + m_Tedad.ToString() + "'";
+                x += d + "Tedad='" + m_Tedad.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_F4)
@@ -1337,7 +1338,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price)
             {
-                x += d + "Price='" + m_Price.ToString() + "'";
+                x += d + "Price='" + m_Price.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_TitleCode)
@@ -1362,7 +1363,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Pocket)
             {
-                x += d + "Pocket='" + m_Pocket.ToString() + "'";
+                x += d + "Pocket='" + m_Pocket.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Driver_M)
@@ -1372,7 +1373,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Remain)
             {
-                x += d + "Remain='" + m_Remain.ToString() + "'";
+                x += d + "Remain='" + m_Remain.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_Driver_T)
@@ -1402,7 +1403,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Discont)
             {
-                x += d + "Discont='" + m_Discont.ToString() + "'";
+                x += d + "Discont='" + m_Discont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " , ";
             }
             if (z_bool.m_IO)
@@ -1453,7 +1454,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Bed)
             {
-                x += d + "Bed='" + z_WhereClause.Bed.ToString() + "'";
+                x += d + "Bed='" + z_WhereClause.Bed.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Sanad_Num)
@@ -1488,7 +1489,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_GoodsCode)
             {
-                x += d + "GoodsCode='" + z_WhereClause.GoodsCode.ToString() + "'";
+                x += d + "GoodsCode='" + z_WhereClause.GoodsCode.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Acc_T)
@@ -1538,12 +1539,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_GoodsDiscont)
             {
-                x += d + "GoodsDiscont='" + z_WhereClause.GoodsDiscont.ToString() + "'";
+                x += d + "GoodsDiscont='" + z_WhereClause.GoodsDiscont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Tedad)
             {
-                x += d + "Tedad='" + z_WhereClause.Tedad.ToString() + "'";
+                x += d + "Tedad='" + z_WhereClause.Tedad.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_F4)
@@ -1573,7 +1574,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price)
             {
-                x += d + "Price='" + z_WhereClause.Price.ToString() + "'";
+                x += d + "Price='" + z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_TitleCode)
@@ -1598,7 +1599,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Pocket)
             {
-                x += d + "Pocket='" + z_WhereClause.Pocket.ToString() + "'";
+                x += d + "Pocket='" + z_WhereClause.Pocket.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Driver_M)
@@ -1608,7 +1609,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Remain)
             {
-                x += d + "Remain='" + z_WhereClause.Remain.ToString() + "'";
+                x += d + "Remain='" + z_WhereClause.Remain.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Driver_T)
@@ -1638,7 +1639,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Discont)
             {
-                x += d + "Discont='" + z_WhereClause.Discont.ToString() + "'";
+                x += d + "Discont='" + z_WhereClause.Discont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_IO)
@@ -1699,7 +1700,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Bed)
             {
-                x += d + "Bed='" + z_WhereClause.Bed.ToString() + "'";
+                x += d + "Bed='" + z_WhereClause.Bed.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Sanad_Num)
@@ -1734,7 +1735,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_GoodsCode)
             {
-                x += d + "GoodsCode='" + z_WhereClause.GoodsCode.ToString() + "'";
+                x += d + "GoodsCode='" + z_WhereClause.GoodsCode.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Acc_T)
@@ -1784,12 +1785,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_GoodsDiscont)
             {
-                x += d + "GoodsDiscont='" + z_WhereClause.GoodsDiscont.ToString() + "'";
+                x += d + "GoodsDiscont='" + z_WhereClause.GoodsDiscont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Tedad)
             {
-                x += d + "Tedad='" + z_WhereClause.Tedad.ToString() + "'";
+                x += d + "Tedad='" + z_WhereClause.Tedad.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_F4)
@@ -1819,7 +1820,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price)
             {
-                x += d + "Price='" + z_WhereClause.Price.ToString() + "'";
+                x += d + "Price='" + z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_TitleCode)
@@ -1844,7 +1845,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Pocket)
             {
-                x += d + "Pocket='" + z_WhereClause.Pocket.ToString() + "'";
+                x += d + "Pocket='" + z_WhereClause.Pocket.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Driver_M)
@@ -1854,7 +1855,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Remain)
             {
-                x += d + "Remain='" + z_WhereClause.Remain.ToString() + "'";
+                x += d + "Remain='" + z_WhereClause.Remain.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Driver_T)
@@ -1884,7 +1885,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Discont)
             {
-                x += d + "Discont='" + z_WhereClause.Discont.ToString() + "'";
+                x += d + "Discont='" + z_WhereClause.Discont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_IO)
@@ -1945,7 +1946,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Bed)
             {
-                x += d + "Bed='" + z_WhereClause.Bed.ToString() + "'";
+                x += d + "Bed='" + z_WhereClause.Bed.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Sanad_Num)
@@ -1980,7 +1981,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_GoodsCode)
             {
-                x += d + "GoodsCode='" + z_WhereClause.GoodsCode.ToString() + "'";
+                x += d + "GoodsCode='" + z_WhereClause.GoodsCode.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Acc_T)
@@ -2030,12 +2031,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_GoodsDiscont)
             {
-                x += d + "GoodsDiscont='" + z_WhereClause.GoodsDiscont.ToString() + "'";
+                x += d + "GoodsDiscont='" + z_WhereClause.GoodsDiscont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Tedad)
             {
-                x += d + "Tedad='" + z_WhereClause.Tedad.ToString() + "'";
+                x += d + "Tedad='" + z_WhereClause.Tedad.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_F4)
@@ -2065,7 +2066,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price)
             {
-                x += d + "Price='" + z_WhereClause.Price.ToString() + "'";
+                x += d + "Price='" + z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_TitleCode)
@@ -2090,7 +2091,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Pocket)
             {
-                x += d + "Pocket='" + z_WhereClause.Pocket.ToString() + "'";
+                x += d + "Pocket='" + z_WhereClause.Pocket.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Driver_M)
@@ -2100,7 +2101,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Remain)
             {
-                x += d + "Remain='" + z_WhereClause.Remain.ToString() + "'";
+                x += d + "Remain='" + z_WhereClause.Remain.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_Driver_T)
@@ -2130,7 +2131,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Discont)
             {
-                x += d + "Discont='" + z_WhereClause.Discont.ToString() + "'";
+                x += d + "Discont='" + z_WhereClause.Discont.ToString(CultureInfo.InvariantCulture) + "'";
                 d = " AND ";
             }
             if (z_WhereClause.z_bool.m_IO)
