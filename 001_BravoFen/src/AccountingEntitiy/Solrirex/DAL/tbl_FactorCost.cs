@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 #region Code Base
 
@@ -127,7 +128,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
            if (z_bool.m_Price)
             {
-                sqlInsert = sqlInsert + comma + "'" + m_Price.ToString() + "'"; 
+                sqlInsert = sqlInsert + comma + "'" + m_Price.ToString(CultureInfo.InvariantCulture) + "'"; 
                 comma = " , ";
             }
            if (z_bool.m_FactorKind)
@@ -173,7 +174,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
            if (z_bool.m_Price)
             {
-                sqlUpdate = sqlUpdate + comma + "Price='" + m_Price.ToString() + "'"; 
+                sqlUpdate = sqlUpdate + comma + "Price='" + m_Price.ToString(CultureInfo.InvariantCulture) + "'"; 
                 comma = " , ";
             }
            if (z_bool.m_FactorKind)
@@ -211,7 +212,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price)
             {
-                sqlUpdate = sqlUpdate + comma + "Price='" + z_WhereClause.Price.ToString() + "'";
+                sqlUpdate = sqlUpdate + comma + "Price='" + z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_FactorKind)
@@ -260,7 +261,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price)
             {
-                sqlDelete = sqlDelete + comma + "Price='" + z_WhereClause.Price.ToString() + "'";
+                sqlDelete = sqlDelete + comma + "Price='" + z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_FactorKind)
@@ -309,7 +310,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price)
             {
-                mySQL = mySQL + comma + "Price='" + z_WhereClause.Price.ToString() + "'";
+                mySQL = mySQL + comma + "Price='" + z_WhereClause.Price.ToString(CultureInfo.InvariantCulture) + "'";
                 comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_FactorKind)
@@ -411,7 +412,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 m_Price = value; 
                 if (z_bool.m_Price)
                 {
-            		_zWhereClause = _zWhereClause + z_sep + "Price='" + Price.ToString() + "'"; 
+            		_zWhereClause = _zWhereClause + z_sep + "Price='" + Price.ToString(CultureInfo.InvariantCulture) + "'"; 
                     z_sep = " AND ";
                 }
             }
