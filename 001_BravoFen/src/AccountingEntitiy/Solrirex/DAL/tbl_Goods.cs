@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using Microsoft.Data.SqlClient;
@@ -595,17 +596,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price_2)
             {
-                sql += Comma + "'" + m_Price_2.ToString() + "'";
+                sql += Comma + "'" + m_Price_2.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_Price_3)
             {
-                sql += Comma + "'" + m_Price_3.ToString() + "'";
+                sql += Comma + "'" + m_Price_3.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_Price_1)
             {
-                sql += Comma + "'" + m_Price_1.ToString() + "'";
+                sql += Comma + "'" + m_Price_1.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_G_FLD4)
@@ -635,7 +636,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price_4)
             {
-                sql += Comma + "'" + m_Price_4.ToString() + "'";
+                sql += Comma + "'" + m_Price_4.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_FaniNum)
@@ -665,7 +666,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price_5)
             {
-                sql += Comma + "'" + m_Price_5.ToString() + "'";
+                sql += Comma + "'" + m_Price_5.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_G_FLD1)
@@ -695,7 +696,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_TaxAmount)
             {
-                sql += Comma + "'" + m_TaxAmount.ToString() + "'";
+                sql += Comma + "'" + m_TaxAmount.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_PhysicalAddress)
@@ -804,17 +805,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price_2)
             {
-                sql += Comma + "Price_2='" + m_Price_2.ToString() + "'";
+                sql += Comma + "Price_2='" + m_Price_2.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_Price_3)
             {
-                sql += Comma + "Price_3='" + m_Price_3.ToString() + "'";
+                sql += Comma + "Price_3='" + m_Price_3.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_Price_1)
             {
-                sql += Comma + "Price_1='" + m_Price_1.ToString() + "'";
+                sql += Comma + "Price_1='" + m_Price_1.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_G_FLD4)
@@ -844,7 +845,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price_4)
             {
-                sql += Comma + "Price_4='" + m_Price_4.ToString() + "'";
+                sql += Comma + "Price_4='" + m_Price_4.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_FaniNum)
@@ -874,7 +875,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_Price_5)
             {
-                sql += Comma + "Price_5='" + m_Price_5.ToString() + "'";
+                sql += Comma + "Price_5='" + m_Price_5.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_G_FLD1)
@@ -904,7 +905,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_bool.m_TaxAmount)
             {
-                sql += Comma + "TaxAmount='" + m_TaxAmount.ToString() + "'";
+                sql += Comma + "TaxAmount='" + m_TaxAmount.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " , ";
             }
             if (z_bool.m_PhysicalAddress)
@@ -1005,17 +1006,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_2)
             {
-                sql += Comma + "Price_2='" + z_WhereClause.Price_2.ToString() + "'";
+                sql += Comma + "Price_2='" + z_WhereClause.Price_2.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_Price_3)
             {
-                sql += Comma + "Price_3='" + z_WhereClause.Price_3.ToString() + "'";
+                sql += Comma + "Price_3='" + z_WhereClause.Price_3.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_Price_1)
             {
-                sql += Comma + "Price_1='" + z_WhereClause.Price_1.ToString() + "'";
+                sql += Comma + "Price_1='" + z_WhereClause.Price_1.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_G_FLD4)
@@ -1045,7 +1046,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_4)
             {
-                sql += Comma + "Price_4='" + z_WhereClause.Price_4.ToString() + "'";
+                sql += Comma + "Price_4='" + z_WhereClause.Price_4.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_FaniNum)
@@ -1075,7 +1076,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_5)
             {
-                sql += Comma + "Price_5='" + z_WhereClause.Price_5.ToString() + "'";
+                sql += Comma + "Price_5='" + z_WhereClause.Price_5.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_G_FLD1)
@@ -1105,7 +1106,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_TaxAmount)
             {
-                sql += Comma + "TaxAmount='" + z_WhereClause.TaxAmount.ToString() + "'";
+                sql += Comma + "TaxAmount='" + z_WhereClause.TaxAmount.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_PhysicalAddress)
@@ -1217,17 +1218,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_2)
             {
-                sql += Comma + "Price_2='" + z_WhereClause.Price_2.ToString() + "'";
+                sql += Comma + "Price_2='" + z_WhereClause.Price_2.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_Price_3)
             {
-                sql += Comma + "Price_3='" + z_WhereClause.Price_3.ToString() + "'";
+                sql += Comma + "Price_3='" + z_WhereClause.Price_3.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_Price_1)
             {
-                sql += Comma + "Price_1='" + z_WhereClause.Price_1.ToString() + "'";
+                sql += Comma + "Price_1='" + z_WhereClause.Price_1.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_G_FLD4)
@@ -1257,7 +1258,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_4)
             {
-                sql += Comma + "Price_4='" + z_WhereClause.Price_4.ToString() + "'";
+                sql += Comma + "Price_4='" + z_WhereClause.Price_4.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_FaniNum)
@@ -1287,7 +1288,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_5)
             {
-                sql += Comma + "Price_5='" + z_WhereClause.Price_5.ToString() + "'";
+                sql += Comma + "Price_5='" + z_WhereClause.Price_5.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_G_FLD1)
@@ -1317,7 +1318,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_TaxAmount)
             {
-                sql += Comma + "TaxAmount='" + z_WhereClause.TaxAmount.ToString() + "'";
+                sql += Comma + "TaxAmount='" + z_WhereClause.TaxAmount.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_PhysicalAddress)
@@ -1429,17 +1430,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_2)
             {
-                sql += Comma + "Price_2='" + z_WhereClause.Price_2.ToString() + "'";
+                sql += Comma + "Price_2='" + z_WhereClause.Price_2.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_Price_3)
             {
-                sql += Comma + "Price_3='" + z_WhereClause.Price_3.ToString() + "'";
+                sql += Comma + "Price_3='" + z_WhereClause.Price_3.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_Price_1)
             {
-                sql += Comma + "Price_1='" + z_WhereClause.Price_1.ToString() + "'";
+                sql += Comma + "Price_1='" + z_WhereClause.Price_1.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_G_FLD4)
@@ -1469,7 +1470,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_4)
             {
-                sql += Comma + "Price_4='" + z_WhereClause.Price_4.ToString() + "'";
+                sql += Comma + "Price_4='" + z_WhereClause.Price_4.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_FaniNum)
@@ -1499,7 +1500,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_Price_5)
             {
-                sql += Comma + "Price_5='" + z_WhereClause.Price_5.ToString() + "'";
+                sql += Comma + "Price_5='" + z_WhereClause.Price_5.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_G_FLD1)
@@ -1529,7 +1530,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
             }
             if (z_WhereClause.z_bool.m_TaxAmount)
             {
-                sql += Comma + "TaxAmount='" + z_WhereClause.TaxAmount.ToString() + "'";
+                sql += Comma + "TaxAmount='" + z_WhereClause.TaxAmount.ToString(CultureInfo.InvariantCulture) + "'";
                 Comma = " AND ";
             }
             if (z_WhereClause.z_bool.m_PhysicalAddress)
