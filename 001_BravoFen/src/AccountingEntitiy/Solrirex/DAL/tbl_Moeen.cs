@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 {
@@ -182,7 +183,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_bool.m_FirstRemain)
                 {
-                    z_Query = z_Query + z_comma + "'" +m_FirstRemain.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "'" +m_FirstRemain.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " , ";
                 }
                 if (this.z_bool.m_CName)
@@ -202,7 +203,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_bool.m_MaxCredit)
                 {
-                    z_Query = z_Query + z_comma + "'" +m_MaxCredit.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "'" +m_MaxCredit.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " , ";
                 }
                 z_Query=z_Query + ")";
@@ -224,7 +225,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_bool.m_FirstRemain)
                 {
-                    z_Query = z_Query + z_comma + "FirstRemain='" +m_FirstRemain.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "FirstRemain='" +m_FirstRemain.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " , ";
                 }
                 if (this.z_bool.m_CName)
@@ -244,7 +245,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_bool.m_MaxCredit)
                 {
-                    z_Query = z_Query + z_comma + "MaxCredit='" +m_MaxCredit.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "MaxCredit='" +m_MaxCredit.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " , ";
                 }
                 z_comma=" WHERE ";
@@ -260,7 +261,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_WhereClause.z_bool.m_FirstRemain)
                 {
-                    z_Query = z_Query + z_comma + "FirstRemain='" +this.z_WhereClause.FirstRemain.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "FirstRemain='" +this.z_WhereClause.FirstRemain.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " AND ";
                 }
                 if (this.z_WhereClause.z_bool.m_CName)
@@ -280,7 +281,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_WhereClause.z_bool.m_MaxCredit)
                 {
-                    z_Query = z_Query + z_comma + "MaxCredit='" +this.z_WhereClause.MaxCredit.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "MaxCredit='" +this.z_WhereClause.MaxCredit.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " AND ";
                 }
                 if (this.z_WhereClause.z_bool.MyWhere)
@@ -306,7 +307,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_WhereClause.z_bool.m_FirstRemain)
                 {
-                    z_Query = z_Query + z_comma + "FirstRemain='" +this.z_WhereClause.FirstRemain.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "FirstRemain='" +this.z_WhereClause.FirstRemain.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " AND ";
                 }
                 if (this.z_WhereClause.z_bool.m_CName)
@@ -326,7 +327,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_WhereClause.z_bool.m_MaxCredit)
                 {
-                    z_Query = z_Query + z_comma + "MaxCredit='" +this.z_WhereClause.MaxCredit.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "MaxCredit='" +this.z_WhereClause.MaxCredit.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " AND ";
                 }
                 if (this.z_WhereClause.z_bool.MyWhere)
@@ -352,7 +353,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_WhereClause.z_bool.m_FirstRemain)
                 {
-                    z_Query = z_Query + z_comma + "FirstRemain='" +this.z_WhereClause.FirstRemain.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "FirstRemain='" +this.z_WhereClause.FirstRemain.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " AND ";
                 }
                 if (this.z_WhereClause.z_bool.m_CName)
@@ -372,7 +373,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 }
                 if (this.z_WhereClause.z_bool.m_MaxCredit)
                 {
-                    z_Query = z_Query + z_comma + "MaxCredit='" +this.z_WhereClause.MaxCredit.ToString()+ "'";
+                    z_Query = z_Query + z_comma + "MaxCredit='" +this.z_WhereClause.MaxCredit.ToString(CultureInfo.InvariantCulture)+ "'";
                     z_comma = " AND ";
                 }
                 if (this.z_WhereClause.z_bool.MyWhere)
@@ -468,7 +469,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
                     if (this.z_bool.m_FirstRemain)
                     {
-                        _zWhereClause = _zWhereClause + z_sep + "FirstRemain='"+FirstRemain.ToString()+ "'";
+                        _zWhereClause = _zWhereClause + z_sep + "FirstRemain='"+FirstRemain.ToString(CultureInfo.InvariantCulture)+ "'";
                         z_sep = " AND ";
                     }
                 }
@@ -544,7 +545,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
                     if (this.z_bool.m_MaxCredit)
                     {
-                        _zWhereClause = _zWhereClause + z_sep + "MaxCredit='"+MaxCredit.ToString()+ "'";
+                        _zWhereClause = _zWhereClause + z_sep + "MaxCredit='"+MaxCredit.ToString(CultureInfo.InvariantCulture)+ "'";
                         z_sep = " AND ";
                     }
                 }
