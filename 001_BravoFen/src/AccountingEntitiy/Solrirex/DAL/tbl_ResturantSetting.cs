@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 	/// <summary>
@@ -596,7 +597,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 			}
 	
 			if( z_bool.m_PService){
-				SQL += L_str + "'" + (m_PService.ToString()) + "'";
+				SQL += L_str + "'" + (m_PService.ToString(CultureInfo.InvariantCulture)) + "'";
 				L_str = " , ";
 			}
 	
@@ -718,7 +719,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 			}
 	
 			if( z_bool.m_PService){
-				 SQL +=  L_str + "PService='" + (m_PService.ToString()) + "'";
+				 SQL +=  L_str + "PService='" + (m_PService.ToString(CultureInfo.InvariantCulture)) + "'";
 				L_str = " , ";
 			}
 	
@@ -829,7 +830,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 			}
 	
 			if (z_WhereClause.z_bool.m_PService){
-				SQL += L_str + "PService='" + (z_WhereClause.PService.ToString()) +"'";
+				SQL += L_str + "PService='" + (z_WhereClause.PService.ToString(CultureInfo.InvariantCulture)) +"'";
 				L_str = " AND ";
 			}
 	
@@ -955,7 +956,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 			}
 	
 			if (z_WhereClause.z_bool.m_PService){
-				SQL += L_str + "PService='" + (z_WhereClause.PService.ToString()) +"'";
+				SQL += L_str + "PService='" + (z_WhereClause.PService.ToString(CultureInfo.InvariantCulture)) +"'";
 				L_str = " AND ";
 			}
 	
@@ -1081,7 +1082,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 			}
 	
 			if (z_WhereClause.z_bool.m_PService){
-				SQL += L_str + "PService='" + (z_WhereClause.PService.ToString()) +"'";
+				SQL += L_str + "PService='" + (z_WhereClause.PService.ToString(CultureInfo.InvariantCulture)) +"'";
 				L_str = " AND ";
 			}
 	
