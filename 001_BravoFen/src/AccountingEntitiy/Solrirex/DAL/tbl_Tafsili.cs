@@ -2,6 +2,8 @@ using System;
 
 using System.Data.Common;
 
+using System.Globalization;
+
 using CyviTec;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL
@@ -216,7 +218,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_bool.m_FirstRemain)
             {
-                strSql += strCols + "'" + m_FirstRemain.ToString() + "'"; strCols = " , ";
+                strSql += strCols + "'" + m_FirstRemain.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " , ";
             }
 
             if (z_bool.m_CName)
@@ -236,7 +238,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_bool.m_MaxCredit)
             {
-                strSql += strCols + "'" + m_MaxCredit.ToString() + "'"; strCols = " , ";
+                strSql += strCols + "'" + m_MaxCredit.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " , ";
             }
 
             strSql += ")";
@@ -260,7 +262,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_bool.m_FirstRemain)
             {
-                strSql += strCols + "FirstRemain='" + m_FirstRemain.ToString() + "'"; strCols = " , ";
+                strSql += strCols + "FirstRemain='" + m_FirstRemain.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " , ";
             }
 
             if (z_bool.m_CName)
@@ -280,7 +282,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_bool.m_MaxCredit)
             {
-                strSql += strCols + "MaxCredit='" + m_MaxCredit.ToString() + "'"; strCols = " , ";
+                strSql += strCols + "MaxCredit='" + m_MaxCredit.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " , ";
             }
 
     strCols = " WHERE ";
@@ -296,7 +298,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_WhereClause.z_bool.m_FirstRemain)
             {
-                strSql += strCols + "FirstRemain='" + z_WhereClause.FirstRemain.ToString() + "'"; strCols = " AND ";
+                strSql += strCols + "FirstRemain='" + z_WhereClause.FirstRemain.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " AND ";
             }
 
             if (z_WhereClause.z_bool.m_CName)
@@ -316,7 +318,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_WhereClause.z_bool.m_MaxCredit)
             {
-                strSql += strCols + "MaxCredit='" + z_WhereClause.MaxCredit.ToString() + "'"; strCols = " AND ";
+                strSql += strCols + "MaxCredit='" + z_WhereClause.MaxCredit.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " AND ";
             }
 
             if (z_WhereClause.z_bool.MyWhere)
@@ -343,7 +345,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_WhereClause.z_bool.m_FirstRemain)
             {
-                strSql += strCols + "FirstRemain='" + z_WhereClause.FirstRemain.ToString() + "'"; strCols = " AND ";
+                strSql += strCols + "FirstRemain='" + z_WhereClause.FirstRemain.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " AND ";
             }
 
             if (z_WhereClause.z_bool.m_CName)
@@ -363,7 +365,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_WhereClause.z_bool.m_MaxCredit)
             {
-                strSql += strCols + "MaxCredit='" + z_WhereClause.MaxCredit.ToString() + "'"; strCols = " AND ";
+                strSql += strCols + "MaxCredit='" + z_WhereClause.MaxCredit.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " AND ";
             }
 
             if (z_WhereClause.z_bool.MyWhere)
@@ -389,7 +391,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_WhereClause.z_bool.m_FirstRemain)
             {
-                strSql += strCols + "FirstRemain='" + z_WhereClause.FirstRemain.ToString() + "'"; strCols = " AND ";
+                strSql += strCols + "FirstRemain='" + z_WhereClause.FirstRemain.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " AND ";
             }
 
             if (z_WhereClause.z_bool.m_CName)
@@ -409,7 +411,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
             if (z_WhereClause.z_bool.m_MaxCredit)
             {
-                strSql += strCols + "MaxCredit='" + z_WhereClause.MaxCredit.ToString() + "'"; strCols = " AND ";
+                strSql += strCols + "MaxCredit='" + z_WhereClause.MaxCredit.ToString(CultureInfo.InvariantCulture) + "'"; strCols = " AND ";
             }
 
             if (z_WhereClause.z_bool.MyWhere)
@@ -507,7 +509,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
                 if (z_bool.m_FirstRemain)
                 {
-                    _zWhereClause += z_sep + "FirstRemain='" + FirstRemain.ToString() + "'"; z_sep = " AND ";
+                    _zWhereClause += z_sep + "FirstRemain='" + FirstRemain.ToString(CultureInfo.InvariantCulture) + "'"; z_sep = " AND ";
                 }
             }
         }
@@ -571,7 +573,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 
                 if (z_bool.m_MaxCredit)
                 {
-                    _zWhereClause += z_sep + "MaxCredit='" + MaxCredit.ToString() + "'"; z_sep = " AND ";
+                    _zWhereClause += z_sep + "MaxCredit='" + MaxCredit.ToString(CultureInfo.InvariantCulture) + "'"; z_sep = " AND ";
                 }
             }
         }
