@@ -268,6 +268,7 @@ COMMIT TRAN;";
 
             // A non-numeric code becomes -1, which yields "not found" instead of an exception.
             var codeValue = long.TryParse(code, NumberStyles.Integer, CultureInfo.InvariantCulture, out var parsedCode) ? parsedCode : -1;
+            var othertaxExist = await db.Select(@"SELECT 1 FROM syscolumns WHERE name = 'OtherTAX' AND id = OBJECT_ID('tbl_Goods')");
 
             var query = $@"SELECT [Code],
                        CASE WHEN ParentId>0 THEN ParentId else GroupCode END as GroupCode,
@@ -284,7 +285,7 @@ COMMIT TRAN;";
                        ISNULL(DiscontPer,0) as DiscontPer,
                        ~ISNULL([IsActive],0) as IsActive,
                        ISNULL(Weight, 0 ) as Weight,
-                       ISNULL(OtherTAX, 0 ) as TaxAmount,
+                       {(othertaxExist.Rows.Count > 0 ? "ISNULL(OtherTAX, 0 ) as TaxAmount," : "TaxAmount=0,")}
                        (select CPrinter from tbl_GoodsGroup where tbl_GoodsGroup.Code=tbl_goods.GroupCode) as CPrinter
                        FROM tbl_Goods where HaveChild=0 and Code={codeValue}";
 
