@@ -137,10 +137,10 @@ namespace BravoFen.AccountingEntitiy.Solrirex.Validation
             try
             {
                 // Single quotes are doubled so that names such as O'Neil stay inside the SQL
-                // literal. A null name or mobile is concatenated as an empty string, so the query
-                // then matches rows whose field is empty. A match on either the name or the mobile
-                // counts as a duplicate.
-                string sql = "SELECT * FROM [tbl_Telephone] where CName='" + tel.CName?.Replace("'", "''") + "' or Mobile='" + tel.Mobile?.Replace("'", "''") + "'";
+                // literal. A null name is concatenated as an empty string, so the query then
+                // matches rows whose name is empty. An empty mobile is left out of the query. A
+                // match on either the name or the mobile counts as a duplicate.
+                string sql = "SELECT * FROM [tbl_Telephone] where CName='" + tel.CName?.Replace("'", "''") + "'" + (string.IsNullOrEmpty(tel.Mobile) ? "" : " or Mobile='" + tel.Mobile.Replace("'", "''") + "'");
                 var exist = await db.Select(sql);
                 if (exist.Rows.Count > 0)
                 {
