@@ -146,6 +146,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
         {
             MoeenDto acc = new MoeenDto();
             var m = await solrirexSoftDBContext.TblMoeens.FirstOrDefaultAsync(x => x.KolCode == kolCode && x.Code == moeenCode);
+            if (m == null) return acc;
             return new MoeenDto() { Code = m.Code, KolCode = m.KolCode, Name = m.Cname };
 
         }
@@ -232,7 +233,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
                 telModel.KolCode = hesab.KolCode;
                 telModel.MoeenCode = hesab.MoeenCode;
                 telModel.TafsiliCode = hesab.Code;
-                telModel.CName = hesab.CName.SafeFarsiStrReverse();
+                telModel.CName = hesab.CName;
                 hesabQuery = hesab.Insert();
             }
             else
