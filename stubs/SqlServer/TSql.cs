@@ -66,7 +66,8 @@ static class TSql
     {
         s = Regex.Replace(s, @"(?:\bmaster\s*\.\s*(?:\[?\w+\]?)?\s*\.\s*|\bsys\s*\.\s*)?\bsysdatabases\b|(?:\bmaster\s*\.\s*)?\bsys\s*\.\s*databases\b", "__dbs", I);
         s = Regex.Replace(s, @"\[dbo\]\s*\.\s*|\bdbo\s*\.\s*", "", I);
-        s = Regex.Replace(s, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", I);
+        // Table hints are dropped: SQLite locks the whole database itself.
+        s = Regex.Replace(s, @"\bWITH\s*\(\s*(?:NOLOCK|TABLOCKX|HOLDLOCK)(?:\s*,\s*(?:NOLOCK|TABLOCKX|HOLDLOCK))*\s*\)", "", I);
         s = Regex.Replace(s, @"\bINFORMATION_SCHEMA\s*\.\s*COLUMNS\b", "__columns", I);
         s = Regex.Replace(s, @"\bsyscolumns\b", "__syscolumns", I);
         s = Regex.Replace(s, @"\bsysobjects\b|\bsys\s*\.\s*(objects|tables)\b", "__sysobjects", I);

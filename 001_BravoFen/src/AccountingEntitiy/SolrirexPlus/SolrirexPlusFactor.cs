@@ -46,10 +46,6 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
                 if (kind.ShowHesab == true && account.Kol <= 0) return GenerateResponse<string>(null, 0, true, "حساب فاکتور نامشخص است یا وجود ندارد");
 
                 bool calcTax = kind.IsCalcTax == true;
-                // FactorNum is max+1 per year and title code, read before the transaction starts.
-                // Two concurrent inserts of the same title can therefore read the same max and get
-                // the same number.
-                long factorNum = await GetNewFactorNumAsync(yearCode, factorHead.TitleCode);
                 string nowDate = DateUtils.GetShamsiDate(DateTime.Now);
                 string nowTime = DateTime.Now.ToString("HH:mm:ss");
                 short io = kind.Io ?? 0;
@@ -64,6 +60,11 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
                 var transaction = await solrirexSoftDBContext.Database.BeginTransactionAsync();
                 try
                 {
+                    // FactorNum is max+1 per year and title code. It is read inside the transaction
+                    // after taking an exclusive table lock that is held until the transaction ends,
+                    // so concurrent inserts wait and never read the same max.
+                    await solrirexSoftDBContext.Database.ExecuteSqlRawAsync("SELECT TOP 0 1 FROM tbl_FactorHeader WITH (TABLOCKX, HOLDLOCK)");
+                    long factorNum = await GetNewFactorNumAsync(yearCode, factorHead.TitleCode);
                     // The ID comes from a database sequence, not from SaveChanges, so the header,
                     // rows and dealer row can all carry the same FactorId before anything is
                     // saved.
