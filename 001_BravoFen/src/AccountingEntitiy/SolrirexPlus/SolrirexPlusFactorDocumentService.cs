@@ -82,9 +82,9 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
 			// discount, 90 VAT, 0 other, 10 levy gives 1000 - 100 + 90 + 0 + 10 = 1000.
 			var sumKhales = sumBefDiscont - sumDiscontTotRow + sumTax + sumOtherTax + sumAvarezTax;
 
-			// The voucher number is max+1 within the fiscal year, read before any insert. Two
-			// saves running at once for the same year can read the same max and get the same
-			// number.
+			// The voucher number is max+1 within the fiscal year, read before any insert under an
+			// exclusive table lock held until the caller's transaction ends, so two saves running
+			// at once for the same year never read the same max.
 			var sanadNum = await GetNewSanadNumAsync(header.YearCode);
 			// The voucher id comes from the caller's generator, apart from the per-year number, so
 			// header and detail rows share one id before anything is saved.
@@ -342,6 +342,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
 
 		private async Task<long> GetNewSanadNumAsync(int yearCode)
 		{
+			await _context.Database.ExecuteSqlRawAsync("SELECT TOP 0 1 FROM tbl_DocumentHeader WITH (TABLOCKX, HOLDLOCK)");
 			var maxNum = await _context.TblDocumentHeaders
 				.Where(x => x.YearCode == yearCode)
 				.MaxAsync(x => (long?)x.SanadNum);
