@@ -681,11 +681,14 @@ public class SolrirexPlusPayment : BaseEntity
 
     /// <summary>
     /// The next document number is max + 1 within the financial year, with 1 for the first document
-    /// of a year. The number is read inside the caller's transaction, but the read itself reserves
-    /// nothing.
+    /// of a year. The number is read inside the caller's transaction, after taking an exclusive
+    /// table lock that is held until that transaction ends.
     /// </summary>
     private async Task<long> GetNewSanadNumAsync(int yearCode)
     {
+        await solrirexSoftDBContext.Database.ExecuteSqlRawAsync(
+            "SELECT TOP 0 1 FROM tbl_DocumentHeader WITH (TABLOCKX, HOLDLOCK)");
+
         var max = await solrirexSoftDBContext.TblDocumentHeaders
             .Where(x => x.YearCode == yearCode)
             .MaxAsync(x => (long?)x.SanadNum);
@@ -870,7 +873,7 @@ public class SolrirexPlusPayment : BaseEntity
                 }
 
                 // All checks go into the first payment of the direction, and their counter account
-                // is always the customer.
+                // is the check's own account code.
                 if (i == 0)
                 {
                     foreach (var check in checks)
@@ -883,7 +886,7 @@ public class SolrirexPlusPayment : BaseEntity
                             SarResidDate = check.DueDate,
                             SodorDate = string.IsNullOrWhiteSpace(check.IssueDate) ? payDate : check.IssueDate,
                             AccountNumber = check.AccountNumber,
-                            TarafAccountCode = customerCode,
+                            TarafAccountCode = check.AccountCode,
                             BankAccountCode = direction ? check.AccountCode : null,
                             BankName = check.BankName,
                             Comment = check.Comment
