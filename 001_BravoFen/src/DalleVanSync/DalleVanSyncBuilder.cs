@@ -268,7 +268,7 @@ public class DalleVanSyncBuilder
         // UNION removes duplicate rows.
         sql += " union select Code,CName,IsService = 0,Parent = GroupCode,Level=1,CPrinter='N' from tbl_Goods where HaveChild = 1";
 
-        var dt = await new JDataBase(_conn.AbslouteConnection).Select(sql);
+        var dt = await SelectOrThrowAsync(sql);
         var cid = _options.CompanyId;
 
         return JsonConvert.SerializeObject(dt.Rows.Cast<DataRow>().Select(r => new
@@ -567,7 +567,7 @@ public class DalleVanSyncBuilder
         else
             sql = $"select {cid} as CID,isnull(Code,0) as Code,isnull(Mojody,0) as Mojody from FUN_GetTotalMojody() where code is not null";
 
-        return JsonConvert.SerializeObject(await new JDataBase(_conn.AbslouteConnection).Select(sql), new DataTableConverter());
+        return JsonConvert.SerializeObject(await SelectOrThrowAsync(sql), new DataTableConverter());
     }
 
     #endregion
@@ -674,21 +674,14 @@ public class DalleVanSyncBuilder
 
         if (IsSolrirexPlus)
         {
-            try
-            {
-                using var document = SolrirexPlusDocument.With(_conn);
-                // Dates are compared as strings, so the range is correct only when sDate and eDate
-                // use the same fixed-width format as SanadDate. Unlike the full table, this query
-                // is not limited to one fiscal year.
-                var rows = await document.solrirexSoftDBContext.VwDocuments
-                    .Where(x => kols.Contains(x.Kol) && string.Compare(x.SanadDate, sDate) >= 0 && string.Compare(x.SanadDate, eDate) <= 0)
-                    .ToListAsync();
-                cards = rows.Count == 0 ? "N" : JsonConvert.SerializeObject(rows.Select(x => PlusSanad(x, cid, code)).ToList());
-            }
-            catch
-            {
-                cards = "N";
-            }
+            using var document = SolrirexPlusDocument.With(_conn);
+            // Dates are compared as strings, so the range is correct only when sDate and eDate
+            // use the same fixed-width format as SanadDate. Unlike the full table, this query
+            // is not limited to one fiscal year.
+            var rows = await document.solrirexSoftDBContext.VwDocuments
+                .Where(x => kols.Contains(x.Kol) && string.Compare(x.SanadDate, sDate) >= 0 && string.Compare(x.SanadDate, eDate) <= 0)
+                .ToListAsync();
+            cards = rows.Count == 0 ? "N" : JsonConvert.SerializeObject(rows.Select(x => PlusSanad(x, cid, code)).ToList());
         }
         else
         {
