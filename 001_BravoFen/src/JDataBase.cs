@@ -96,15 +96,15 @@ namespace BravoFen
                     };
                     var reader = t.ExecuteReader();
                     DataTable.Load(reader);
-                    // Not reached when ExecuteReader or Load throws, so after an error the
-                    // connection can remain open; the next call skips Open because the state is
-                    // not Closed.
+                    // Not reached when ExecuteReader or Load throws; the catch then closes the
+                    // connection.
                     Connection.Close();
                     HasError = string.Empty;
                 }
                 catch (Exception exception)
                 {
                     LogUtils.WriteException(exception.Message, str + " اجرای دستور Select ", "BravoFen");
+                    Connection.Close();
                     HasError = "خطایی در حین دریافت اطلاعات از پایگاه داده رخ داده است تنظیمات بانک اطلاعاتی را بررسی کنید";
                 }
 
@@ -144,6 +144,7 @@ namespace BravoFen
                 catch (Exception exception)
                 {
                     LogUtils.WriteException(exception.Message, str + " اجرای دستور Select ", "BravoFen");
+                    Connection.Close();
                     HasError = "خطایی در حین دریافت اطلاعات از پایگاه داده رخ داده است تنظیمات بانک اطلاعاتی را بررسی کنید";
                 }
                 return DataTools.ConvertDataTable<T>(DataTable, false);
@@ -154,9 +155,8 @@ namespace BravoFen
         }
 
         /// <summary>
-        /// Returns true only when ExecuteNonQuery completes. Unlike Select it calls Open
-        /// unconditionally, which throws if the connection is already open and is then reported as
-        /// a failure.
+        /// Returns true only when ExecuteNonQuery completes. Like Select it calls Open only when
+        /// the connection is closed.
         /// </summary>
         public async Task<bool> ExecuteQuery(string str)
         {
@@ -166,7 +166,10 @@ namespace BravoFen
                 var retVal = false;
                 try
                 {
-                    Connection.Open();
+                    if (Connection.State == ConnectionState.Closed)
+                    {
+                        Connection.Open();
+                    }
                     OleDbCommand queryCommand = new OleDbCommand(str, Connection)
                     {
                         CommandType = CommandType.Text
@@ -179,6 +182,7 @@ namespace BravoFen
                 catch (Exception exception)
                 {
                     HasError = "خطایی در حین اجرای دستور پایگاه داده رخ داده است تنظیمات پایگاه داده را بررسی کنید و یا با واحد پشتیبانی تماس بگیرید";
+                    Connection.Close();
                     LogUtils.WriteException(exception.Message + "\n" + str + "\n" + exception.InnerException?.Message, "اجرای دستور پایگاه داده ExecuteQuery", "BravoFen");
                 }
                 return retVal;
@@ -198,7 +202,10 @@ namespace BravoFen
             {
                 try
                 {
-                    await Connection.OpenAsync();
+                    if (Connection.State == ConnectionState.Closed)
+                    {
+                        await Connection.OpenAsync();
+                    }
                     OleDbCommand queryCommand = new OleDbCommand(str, Connection)
                     {
                         CommandType = CommandType.Text
@@ -211,6 +218,7 @@ namespace BravoFen
                 catch (Exception exception)
                 {
                     LogUtils.WriteException(exception.Message, "اجرای دستور پایگاه داده ExecuteQuery", "BravoFen");
+                    Connection.Close();
                     return false;
                 }
             });
