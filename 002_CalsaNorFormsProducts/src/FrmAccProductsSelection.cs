@@ -236,6 +236,10 @@ namespace CalsaNor.Forms.Products
             // Selecting the parent first moves the selection off the node about to be removed.
             // That fires AfterSelect, which reloads the grid once before the filter is rebuilt
             // here.
+            if (treeView1.SelectedNode.Parent == null)
+            {
+                return;
+            }
             deleted = treeView1.SelectedNode;
             treeView1.SelectedNode = deleted.Parent;
             // Hides products of the removed category and its direct children. They stay in
@@ -340,9 +344,13 @@ namespace CalsaNor.Forms.Products
         private async void btnProductSelection_Click(object sender, EventArgs e)
         {
             TinyMapper.Bind<List<ProductSelection>, List<Product>>();
-            // Takes every ticked product, including ones under hidden categories. If nothing is
+            // Takes every ticked product, except ones under hidden categories. If nothing is
             // ticked, the dialog stays open and ResultList is left unchanged.
-            var result = as_products.Where(x => x.Selection).ToList();
+            if (!CheckValues())
+            {
+                return;
+            }
+            var result = as_products.Where(x => x.Selection && !x.Deleted).ToList();
             if (result.Count > 0)
             {
                 ResultList = TinyMapper.Map<List<Product>>(result);
