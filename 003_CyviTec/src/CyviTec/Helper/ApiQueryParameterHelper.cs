@@ -54,12 +54,12 @@ namespace CyviTec.Helper
                     {
                         foreach (var val in (IEnumerable)value)
                         {
-                            sb.Append(string.Format("{0}={1}&", propName, val));
+                            sb.Append(string.Format("{0}={1}&", propName, HttpUtility.UrlEncode(System.Convert.ToString(val))));
                         }
                     }
                     else
                     {
-                        sb.Append(propName + "=" + propValue + "&");
+                        sb.Append(propName + "=" + HttpUtility.UrlEncode(propValue) + "&");
                     }
                 }
             }
