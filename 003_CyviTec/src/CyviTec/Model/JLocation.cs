@@ -53,7 +53,7 @@ namespace CyviTec.Model
         }
         public string ToDbGeographyString()
         {
-            return "POINT(" + Lang.ToString() + " " + Lat.ToString() + ")";
+            return "POINT(" + Lang.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
     }
 }
