@@ -105,7 +105,7 @@ namespace EvveRen.Helper
                     BucketName = bucketName,
                     Key = objectName,
                     FilePath = filePath,
-                    ContentType = "text/plain",
+                    ContentType = Amazon.S3.Util.AmazonS3Util.MimeTypeFromExtension(System.IO.Path.GetExtension(filePath)),
                     CannedACL = S3CannedACL.PublicRead
                 };
 
@@ -211,7 +211,7 @@ namespace EvveRen.Helper
             try
             {
                 Uri uri = new Uri(objecturl);
-                string path = uri.AbsolutePath.TrimStart('/');
+                string path = Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/');
                 string result = path.Substring((bucketName + "/").Length);
                 
                 // A batch delete with a single key and no version id removes only the current
