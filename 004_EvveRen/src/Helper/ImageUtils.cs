@@ -169,10 +169,10 @@ namespace EvveRen.Helper
             using (var ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
             {
                 // Convert byte[] to Image
-                System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true);
-                // The image is returned after its stream has been disposed; GDI+ images read from
-                // a stream can need that stream later, for example when saving.
-                return image;
+                using System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true);
+                // The decoded image is copied into a new Bitmap because the stream and the source
+                // image are disposed on return; the copy no longer depends on either.
+                return new Bitmap(image);
             }
         }
 
