@@ -12,11 +12,11 @@ namespace GalvaNo.DevExpressBase
     public partial class JJDevBaseForm : XtraForm
     {
         /// <summary>
-        /// ShowList and SelectList share the value 0, so SelectionMode cannot tell them apart.
+        /// ShowList, SelectOne and SelectList each have a distinct value, so SelectionMode can tell them apart.
         /// </summary>
         public const short ShowList = 0;
         public const short SelectOne = 1;
-        public const short SelectList = 0;
+        public const short SelectList = 2;
 
         public short SelectionMode { get; set; }
 
