@@ -216,6 +216,7 @@ namespace GalvaNo.Dialogs
             catch (Exception)
             {
                 new FrmDialog("خطا حین اجرای برنامه", "خطا از اتصال به اینترنت مطمئن شوید").ShowDialog();
+                btn_register.Visible = true;
             }
 
 
@@ -393,7 +394,9 @@ namespace GalvaNo.Dialogs
             combo_plan.DataSource = _plans;
             // This preselects the top-level plan whose Type matches the default type passed to the
             // constructor.
-            combo_plan.SelectedValue = _plans.FirstOrDefault(x => x.Parent == "0" && x.Type == _defaultSelected).ID;
+            var defaultPlan = _plans.FirstOrDefault(x => x.Parent == "0" && x.Type == _defaultSelected);
+            if (defaultPlan != null)
+                combo_plan.SelectedValue = defaultPlan.ID;
 
         }
 
@@ -888,6 +891,11 @@ namespace GalvaNo.Dialogs
         private void numeric_d_ValueChanged(object sender, EventArgs e)
         {
             var visitor = _paProductses.FirstOrDefault(x => x.Code == "107");
+            if (visitor == null)
+            {
+                numeric_d.Value = 0;
+                return;
+            }
             var max = DefaultValue.With().GetDefaultValue(_selectedProduct.DefaultUsers);
             if (visitor.Parent.Split(new[] { ',' }).Contains(_selectedProduct.ID.ToString()))
             {
