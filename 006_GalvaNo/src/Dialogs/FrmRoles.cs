@@ -140,7 +140,7 @@ namespace GalvaNo.Dialogs
             {
                 // Any failure returns "[]". The resulting empty table makes FirstLimits change
                 // nothing.
-                var result = await new RestApi().RunService<LegacyResponse>(RESTType.POST, url, "api/hesab/getSamplePattern?Code=" + UCode.ToString() + "&Type=" + RoleType);
+                var result = await RestApi.With(headers).RunService<LegacyResponse>(RESTType.POST, url, "api/hesab/getSamplePattern?Code=" + UCode.ToString() + "&Type=" + RoleType);
                 if (result.IsSuccess)
                 {
                     if (result.Result.status == (int)ServerStatus.OK)
