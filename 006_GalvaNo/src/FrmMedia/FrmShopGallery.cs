@@ -115,7 +115,7 @@ namespace GalvaNo.FrmMedia
         async void LoadMediaPictures()
         {
             listViewFile.Items.Clear();
-            foreach (MediaView med in _mediaList)
+            foreach (MediaView med in _mediaList.ToList())
             {
                 Image currImage = await ImageUtils.With().LoadImageFromUrl(med.URL);
                 // The image key is the media ID. Because ImageIndex comes from count, count must
@@ -166,7 +166,7 @@ namespace GalvaNo.FrmMedia
                    Status = true,
                    MType = 1,
                    Title = "عنوان تصویر",
-                   Priority = _mediaList.Count>0? Convert.ToInt16(_mediaList.Max(x => x.Priority) +1) : Convert.ToInt16(1),
+                   Priority = _mediaList?.Count>0? Convert.ToInt16(_mediaList.Max(x => x.Priority) +1) : Convert.ToInt16(1),
                    URL = ""
                }, true);
             frm.BaseUrl = BaseUrl;
