@@ -13,6 +13,7 @@ using GaldaTec.ViewModels.SolrirexPayamak;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -51,9 +52,9 @@ namespace GalvaNo.Helper
         }
         public static void CloseAllForm(this Panel panel)
         {
-            // Iterates over the live Controls collection while closing forms; this depends on
-            // Close not removing the form from the panel during the loop.
-            foreach (var item in panel.Controls)
+            // Iterates over a copy of the Controls collection, since closing a form may remove
+            // it from the panel during the loop.
+            foreach (var item in panel.Controls.Cast<Control>().ToList())
             {
                 if (item is Form)
                 {
