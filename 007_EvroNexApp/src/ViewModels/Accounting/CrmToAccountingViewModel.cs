@@ -121,7 +121,16 @@ public partial class CrmToAccountingViewModel : ObservableObject
 
         // The duplicate check only changes the confirmation text; creation is still allowed when a
         // same-named person exists.
-        bool dup = await _crm.PersonExistsInAccountingAsync(row.Name, string.Empty);
+        bool dup;
+        try
+        {
+            dup = await _crm.PersonExistsInAccountingAsync(row.Name, string.Empty);
+        }
+        catch (Exception ex)
+        {
+            StatusText = "«" + row.Name + "»: " + ex.Message;
+            return;
+        }
         string msg =
             $"مشتری «{row.Name}» به‌عنوان حساب جدید زیر «{group.Name}» در حسابداری ساخته می‌شود.\n" +
             (dup
