@@ -285,7 +285,12 @@ public partial class SyncCatalogViewModel : ObservableObject
         // Only the groups that pass the current search are ticked. The list is copied first
         // because each tick cascades into the product rows.
         foreach (var g in GroupsView.Cast<CatalogGroupRow>().ToList())
+        {
+            if (g.Selected)
+                foreach (var p in _products.Where(p => p.GroupCode == g.Code && !p.Selected))
+                    p.Selected = true;
             g.Selected = true;
+        }
     }
 
     [RelayCommand]
