@@ -176,9 +176,9 @@ public partial class SyncInvoicesViewModel : ObservableObject
     [RelayCommand]
     private async Task SyncAsync()
     {
-        // Ticked rows that are already synced are not filtered out here; they go to registration
-        // with the rest.
-        var targetRows = Rows.Where(r => r.Selected).ToList();
+        // Ticked rows that are already synced are filtered out here; only unsynced rows go to
+        // registration.
+        var targetRows = Rows.Where(r => r.Selected && !r.AlreadySynced).ToList();
         if (targetRows.Count == 0)
         {
             StatusText = "حداقل یک سند را تیک بزنید.";
