@@ -22,6 +22,7 @@ public class CallerIdProvider : ITelephonyProvider, IDisposable
     private Process? _bridge;
     private CancellationTokenSource? _cts;
     private bool _connected;
+    private string? _lastStderrLine;
 
     public CallerIdProvider(CallerIdSection settings)
     {
@@ -88,6 +89,16 @@ public class CallerIdProvider : ITelephonyProvider, IDisposable
             RaiseLog("اجرای پل دستگاه کالر آیدی ناموفق بود.");
             return Task.CompletedTask;
         }
+
+        _lastStderrLine = null;
+        _bridge.ErrorDataReceived += (_, e) =>
+        {
+            if (!string.IsNullOrWhiteSpace(e.Data))
+            {
+                _lastStderrLine = e.Data;
+            }
+        };
+        _bridge.BeginErrorReadLine();
 
         RaiseLog("پل دستگاه کالر آیدی اجرا شد (مدل: " + _settings.DeviceModel + ").");
         // The read loop runs in the background; StartAsync returns before the device has reported
@@ -164,9 +175,10 @@ public class CallerIdProvider : ITelephonyProvider, IDisposable
             if (_bridge is { HasExited: true } exitedBridge)
             {
                 reason = " (کد خروج: " + exitedBridge.ExitCode + ")";
-                // Stderr is read only after exit, so ReadToEnd returns instead of waiting on a
-                // running process.
-                var stderr = exitedBridge.StandardError.ReadToEnd();
+                // Stderr is drained in the background while running; waiting here lets the last
+                // lines arrive before the latest one is reported.
+                exitedBridge.WaitForExit();
+                var stderr = _lastStderrLine;
                 if (!string.IsNullOrWhiteSpace(stderr))
                 {
                     reason += " خطا: " + stderr.Trim();
