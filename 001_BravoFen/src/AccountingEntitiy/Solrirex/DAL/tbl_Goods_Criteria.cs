@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data.SqlClient;
 using IxvaZoUtils; 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL
@@ -307,7 +308,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 				m_Price_2= value;
 				if (z_bool.m_Price_2)
 				{
-				   _zWhereClause= _zWhereClause + z_sep + "Price_2='" + Price_2.ToString() + "'";
+				   _zWhereClause= _zWhereClause + z_sep + "Price_2='" + Price_2.ToString(CultureInfo.InvariantCulture) + "'";
 				   z_sep=" AND ";
 				}
 			}
@@ -324,7 +325,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 				m_Price_3= value;
 				if (z_bool.m_Price_3)
 				{
-				   _zWhereClause= _zWhereClause + z_sep + "Price_3='" + Price_3.ToString() + "'";
+				   _zWhereClause= _zWhereClause + z_sep + "Price_3='" + Price_3.ToString(CultureInfo.InvariantCulture) + "'";
 				   z_sep=" AND ";
 				}
 			}
@@ -341,7 +342,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 				m_Price_1= value;
 				if (z_bool.m_Price_1)
 				{
-				   _zWhereClause= _zWhereClause + z_sep + "Price_1='" + Price_1.ToString() + "'";
+				   _zWhereClause= _zWhereClause + z_sep + "Price_1='" + Price_1.ToString(CultureInfo.InvariantCulture) + "'";
 				   z_sep=" AND ";
 				}
 			}
@@ -443,7 +444,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 				m_Price_4= value;
 				if (z_bool.m_Price_4)
 				{
-				   _zWhereClause= _zWhereClause + z_sep + "Price_4='" + Price_4.ToString() + "'";
+				   _zWhereClause= _zWhereClause + z_sep + "Price_4='" + Price_4.ToString(CultureInfo.InvariantCulture) + "'";
 				   z_sep=" AND ";
 				}
 			}
@@ -545,7 +546,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 				m_Price_5= value;
 				if (z_bool.m_Price_5)
 				{
-				   _zWhereClause= _zWhereClause + z_sep + "Price_5='" + Price_5.ToString() + "'";
+				   _zWhereClause= _zWhereClause + z_sep + "Price_5='" + Price_5.ToString(CultureInfo.InvariantCulture) + "'";
 				   z_sep=" AND ";
 				}
 			}
@@ -647,7 +648,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
 				m_TaxAmount= value;
 				if (z_bool.m_TaxAmount)
 				{
-				   _zWhereClause= _zWhereClause + z_sep + "TaxAmount='" + TaxAmount.ToString() + "'";
+				   _zWhereClause= _zWhereClause + z_sep + "TaxAmount='" + TaxAmount.ToString(CultureInfo.InvariantCulture) + "'";
 				   z_sep=" AND ";
 				}
 			}
