@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 
 namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
     // Database table: tbl_Telephone
@@ -621,7 +622,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_LSTModify) {
-                strSQL += strColumns + "'" + m_LSTModify?.ToString() + "'";
+                strSQL += strColumns + "'" + (m_LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : m_LSTModify?.ToString()) + "'";
                 strColumns = " , ";
         }
 
@@ -813,7 +814,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_LSTModify)
         {
-            strSQL += SetClause + "LSTModify='" + m_LSTModify?.ToString() + "'";
+            strSQL += SetClause + "LSTModify='" + (m_LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : m_LSTModify?.ToString()) + "'";
             SetClause = " , ";
         }
 
@@ -1005,7 +1006,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_LSTModify)
         {
-            strSQL += SetClause + "LSTModify='" + z_WhereClause.LSTModify?.ToString() + "'";
+            strSQL += SetClause + "LSTModify='" + (z_WhereClause.LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : z_WhereClause.LSTModify?.ToString()) + "'";
             SetClause = " AND ";
         }
 
@@ -1214,7 +1215,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_LSTModify)
         {
-            strSQL += strWhere + "LSTModify='" + z_WhereClause.LSTModify?.ToString() + "'";
+            strSQL += strWhere + "LSTModify='" + (z_WhereClause.LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : z_WhereClause.LSTModify?.ToString()) + "'";
             strWhere = " AND ";
         }
 
@@ -1422,7 +1423,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_LSTModify)
         {
-            strSQL += strWhere + "LSTModify='" + z_WhereClause.LSTModify?.ToString() + "'";
+            strSQL += strWhere + "LSTModify='" + (z_WhereClause.LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : z_WhereClause.LSTModify?.ToString()) + "'";
             strWhere = " AND ";
         }
 
