@@ -89,6 +89,26 @@ namespace Mono.Tests
             Assert.Equal(("شیر", 50000m), (milk.Name, milk.Price1));
         }
 
+        [Fact]
+        public async Task ProductFetchList_PrirerenKeepsAGoodWhoseUnitWasRemoved()
+        {
+            async Task SetMilkSubUnit(object unit)
+            {
+                using var c = new System.Data.SqlClient.SqlConnection(Db("Prireren").AbslouteConnection);
+                await c.OpenAsync();
+                var update = new System.Data.SqlClient.SqlCommand("UPDATE TafziliMojodiKala SET VolId2 = @unit WHERE Bid = 6", c);
+                update.Parameters.AddWithValue("@unit", unit);
+                await update.ExecuteNonQueryAsync();
+            }
+            await SetMilkSubUnit(99L);
+            try
+            {
+                var milk = (await ProductService.With(Db("Prireren")).FetchList("")).Response.Single(x => x.Code == Milk("Prireren"));
+                Assert.Equal(("عدد", ""), (milk.UnitMain, milk.UnitSub));
+            }
+            finally { await SetMilkSubUnit(DBNull.Value); }
+        }
+
         [Theory]
         [InlineData("SolrirexPlus")]
         [InlineData("Prireren")]
@@ -125,9 +145,14 @@ namespace Mono.Tests
             if (soft != "SolrirexPlus") return;
             Assert.Equal(next.ToString(), parts[0]);
             var receipt = new FactorReceiptInput { Uid = Guid.NewGuid(), Kind = FactorReceiptKind.Cash, Amount = 145000, AccountCode = "20-1-0-0" };
-            var paid = await svc.RegisterReceiptsAsync(1, next, Customer(soft), "1403/05/01", "", 1, new List<FactorReceiptInput> { receipt });
+            // A check is booked against its own account (the bank here), the customer on the other side.
+            var check = new FactorReceiptInput { Uid = Guid.NewGuid(), Kind = FactorReceiptKind.Check, Amount = 5000, AccountCode = "20-2-0-0", CheckNumber = "123456", DueDate = "1403/06/01" };
+            var paid = await svc.RegisterReceiptsAsync(1, next, Customer(soft), "1403/05/01", "", 1, new List<FactorReceiptInput> { receipt, check });
             Assert.False(paid.HasError, paid.ErrorMessage);
             Assert.Single(paid.Response);
+            using var document = BravoFen.AccountingEntitiy.SolrirexPlus.SolrirexPlusDocument.With(Db(soft));
+            var checkLines = document.solrirexSoftDBContext.TblDocumentDetails.Where(d => d.Sanad.PayId == paid.Response[0].PayId && d.CheckGuid != null).ToList();
+            Assert.Equal(new[] { (20, 5000m, 0m), (10, 0m, 5000m) }, checkLines.OrderBy(d => d.Bes).Select(d => (d.Kol, d.Bed, d.Bes)));
         }
     }
 }

@@ -57,5 +57,24 @@ namespace Mono.Tests
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal(new[] { "1002" }, frm.ResultList.Select(p => p.Code));
         }
+
+        [Fact]
+        public void ProductSelection_LeavesOutTheTickedProductsOfAGroupHiddenAfterwards()
+        {
+            var ticked = 0;
+            var frm = Show("SolrirexPlus", new List<ItemSync>(), f =>
+            {
+                if (!BrateRioUi.Get<bool>(f, "loadComplate")) return false;
+                var view = BrateRioUi.Get<TreeView>(f, "treeView1");
+                view.SelectedNode = view.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "لبنیات");
+                BrateRioUi.Get<CheckBox>(f, "checkSelectAll").Checked = true;
+                ticked = ((IEnumerable<FrmAccProductsSelection.ProductSelection>)BrateRioUi.Get<BindingSource>(f, "productBindingSource").DataSource).Count(p => p.Selection);
+                BrateRioUi.Call(f, "btnDelete_Click");
+                BrateRioUi.Get<Button>(f, "btnProductSelection").PerformClick();
+                return null;
+            });
+            Assert.Equal(2, ticked);
+            Assert.Null(frm.ResultList);
+        }
     }
 }
