@@ -104,7 +104,7 @@ public partial class FrmSyncInvoices : JJDevBaseForm
     private async void btnRegister_Click(object sender, EventArgs e)
     {
         if (_busy) return;
-        var byId = _rows.Where(r => r.Selected).GroupBy(r => r.Id).ToDictionary(g => g.Key, g => g.First());
+        var byId = _rows.Where(r => r.Selected && string.IsNullOrWhiteSpace(r.AccCode)).GroupBy(r => r.Id).ToDictionary(g => g.Key, g => g.First());
         if (byId.Count == 0)
         {
             XtraMessageBox.Show("حداقل یک سند را تیک بزنید.", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
