@@ -288,7 +288,7 @@ namespace Updater
                     }
                 }
 
-                // U1: 009 hands over with this key; InstallOperation reads BrateRio's list (BrateRio/Update/files): the
+                // 009 hands over with this key; InstallOperation reads BrateRio's list (BrateRio/Update/files): the
                 // files go into the folder BrateRio runs from (the updater's own, where 009 put it), then BrateRio starts again
                 else if (Args[0] == "BrateRioAccConnector" && Args[1] == "Upgrade")
                 {
@@ -760,7 +760,7 @@ namespace Updater
             if (Args.Count > 0)
             {
                 List<string> fileUrls = new List<string>();
-                // U6: an unreachable server (or no operation given) leaves no file to download: the message below, not a crash
+                // An unreachable server (or no operation given) leaves no file to download: the message below, not a crash
                 try
                 {
                     if (Args[0] == "DalleVan")
