@@ -95,7 +95,7 @@ namespace GalvaNo.FrmMedia
             ResponseApi<List<MediaView>> res = await HelperAsync.With(BaseUrl, Headers)
            .CallWebService<List<MediaView>>(CyviTec.WebService.RESTType.GET,
            "api/v2/media/list?" + ApiQueryParameterHelper.ConvertToApiQueryParameters(qp));
-            bool a = true;
+            bool loaded = true;
             if (res.HasError == false)
             {
                 _mediaList = res.FetchData;
@@ -104,13 +104,13 @@ namespace GalvaNo.FrmMedia
             {
                 MyMessageBox(res.ErrorMessage);
                 Close();
-                a = false;
+                loaded = false;
             }
             // If the list is null, the ?. operator yields null, which is not equal to 0, so the
             // toast appears only for a real empty list.
             if (_mediaList?.Count == 0)
             { Toast("فایل چند رسانه ای پیدا نشد", 1500); }
-            return a;
+            return loaded;
         }
         async void LoadMediaPictures()
         {
@@ -146,8 +146,8 @@ namespace GalvaNo.FrmMedia
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
-            bool b = await LoadMedias(1);
-            if (b)
+            bool loaded = await LoadMedias(1);
+            if (loaded)
             {
                 LoadMediaPictures();
             }
@@ -176,8 +176,8 @@ namespace GalvaNo.FrmMedia
             // current thumbnails as they are.
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                bool b = await LoadMedias(1);
-                if (b)
+                bool loaded = await LoadMedias(1);
+                if (loaded)
                 {
                     LoadMediaPictures();
                 }
@@ -253,8 +253,8 @@ namespace GalvaNo.FrmMedia
                 frm.adminView = adminView;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    bool b = await LoadMedias(1);
-                    if (b)
+                    bool loaded = await LoadMedias(1);
+                    if (loaded)
                     {
                         LoadMediaPictures();
                     }
