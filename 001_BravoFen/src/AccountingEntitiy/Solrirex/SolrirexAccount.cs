@@ -40,13 +40,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         private readonly SolrirexAccountValidation _solrirexAccountValidation;
         public async Task<List<Account>> FetchList(string query = "")
         {
-            var tmp = AccQuery;
+            var sql = AccQuery;
             if (query.Length > 0)
             {
-                tmp += " and HesabName like '%" + query.Replace("'", "''") + "%' ";
+                sql += " and HesabName like '%" + query.Replace("'", "''") + "%' ";
             }
             var db = new JDataBase(DbConnection.AbslouteConnection);
-            var dt = await db.Select(tmp);
+            var dt = await db.Select(sql);
             if (dt.Rows.Count > 0)
             {
                 return ConvertDataTable<Account>(dt);
@@ -60,13 +60,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         public async Task<Account?> Fetch(string query = "")
         {
             // Quotes in the search text are doubled before it is added to the SQL.
-            var tmp = $"{AccQuery}";
+            var sql = $"{AccQuery}";
             if (query.Length > 0)
             {
-                tmp += $" and (HesabName like '%" + query.Replace("'", "''") + $"%' or HCode='{query.Replace("'", "''")}')";
+                sql += $" and (HesabName like '%" + query.Replace("'", "''") + $"%' or HCode='{query.Replace("'", "''")}')";
             }
             var db = new JDataBase(DbConnection.AbslouteConnection);
-            var dt = await db.Select(tmp);
+            var dt = await db.Select(sql);
             if (dt.Rows.Count > 0)
             {
                 return ConvertDataTable<Account>(dt)[0];
@@ -469,9 +469,9 @@ namespace BravoFen.AccountingEntitiy.Solrirex
             var ret = new ResponseAcc<string>();
             try
             {
-                var tmp = "select * from " + AccSeetingQuery + "as TAccSetting where Name='" + name?.Replace("'", "''") + "'";
+                var sql = "select * from " + AccSeetingQuery + "as TAccSetting where Name='" + name?.Replace("'", "''") + "'";
                 var db = new JDataBase(DbConnection.AbslouteConnection);
-                var dt = await db.Select(tmp);
+                var dt = await db.Select(sql);
                 var resultAcc = "" + (dt.Rows[0]["Tafsili"]) + "-" + (dt.Rows[0]["Moeen"]) + "-" + (dt.Rows[0]["Kol"]);
                 ret.Response = resultAcc;
 
@@ -492,9 +492,9 @@ namespace BravoFen.AccountingEntitiy.Solrirex
             }
             try
             {
-                var tmp = "SELECT HesabName FROM VW_HCode where HCode='" + HCode?.Replace("'", "''") + "'";
+                var sql = "SELECT HesabName FROM VW_HCode where HCode='" + HCode?.Replace("'", "''") + "'";
                 var db = new JDataBase(DbConnection.AbslouteConnection);
-                var dt = await db.Select(tmp);
+                var dt = await db.Select(sql);
                 if (dt.Rows.Count > 0)
                 {
                     flag = true;
@@ -515,9 +515,9 @@ namespace BravoFen.AccountingEntitiy.Solrirex
             }
             try
             {
-                var tmp = "SELECT HesabName FROM VW_HCode where HCode='" + hcode?.Replace("'", "''") + "'";
+                var sql = "SELECT HesabName FROM VW_HCode where HCode='" + hcode?.Replace("'", "''") + "'";
                 var db = new JDataBase(DbConnection.AbslouteConnection);
-                var dt = await db.Select(tmp);
+                var dt = await db.Select(sql);
                 if (dt.Rows.Count > 0)
                 {
                     flag = true;
@@ -531,13 +531,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         }
         public async Task<SolrirexAccount> GetHesabByHcode(string hcode)
         {
-            var tmp = "SELECT  ISNULL(Remain, 0 ) as Remain," +
+            var sql = "SELECT  ISNULL(Remain, 0 ) as Remain," +
                        "KolCode,MoeenCode,TafsiliCode," +
                        "HesabName,HCode," +
                       "ISNULL((SELECT MaxCredit FROM VW_MaxCredit where KolCode=VW_HCodeAndRemain.KolCode and MoeenCode=VW_HCodeAndRemain.MoeenCode and TafsiliCode=VW_HCodeAndRemain.TafsiliCode),0) as 'MaxCredit' " +
                        " FROM VW_HCodeAndRemain where HCode='" + hcode?.Replace("'", "''") + "'";
             var db = new JDataBase(DbConnection.AbslouteConnection);
-            var dt = await db.Select(tmp);
+            var dt = await db.Select(sql);
             if (dt.Rows.Count > 0)
             {
                 return DataRow2Hesab(dt.Rows[0]);
@@ -582,9 +582,9 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         internal async Task<string> GetRouteAccCode(string hcode)
         {
             var s = HesabSplitter(hcode);
-            var tmp = "select tbl_Kol.CName as KolName,tbl_Moeen.CName as MoeenName,* from tbl_Kol,tbl_Moeen where tbl_Kol.Code=tbl_Moeen.KolCode and tbl_kol.Code=" + s.KolCode.ToString() + " and tbl_Moeen.Code=" + s.MoeenCode.ToString();
+            var sql = "select tbl_Kol.CName as KolName,tbl_Moeen.CName as MoeenName,* from tbl_Kol,tbl_Moeen where tbl_Kol.Code=tbl_Moeen.KolCode and tbl_kol.Code=" + s.KolCode.ToString() + " and tbl_Moeen.Code=" + s.MoeenCode.ToString();
             var db = new JDataBase(DbConnection.AbslouteConnection);
-            var dt = await db.Select(tmp);
+            var dt = await db.Select(sql);
             if (dt.Rows.Count > 0)
             {
                 return dt.Rows[0]["KolName"].ToString() + "-" + dt.Rows[0]["MoeenName"].ToString();
@@ -599,14 +599,14 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         /// </summary>
         internal async Task<List<Account>> FetchPersonList(string query)
         {
-            var tmp = AccQuery;
+            var sql = AccQuery;
             if (query.Length > 0)
             {
-                tmp += " and HesabName like '%" + query.Replace("'", "''") + "%' ";
+                sql += " and HesabName like '%" + query.Replace("'", "''") + "%' ";
             }
-            tmp += " and v.KolCode in (" + 12.ToString() + "," + 23.ToString() + ")";
+            sql += " and v.KolCode in (" + 12.ToString() + "," + 23.ToString() + ")";
             var db = new JDataBase(DbConnection.AbslouteConnection);
-            var dt = await db.Select(tmp);
+            var dt = await db.Select(sql);
             if (dt.Rows.Count > 0)
             {
                 var list = ConvertDataTable<Account>(dt);
@@ -646,14 +646,14 @@ namespace BravoFen.AccountingEntitiy.Solrirex
         /// </summary>
         public async Task<List<AccountCategory>> FetchList(string query)
         {
-            var tmp = "SELECT  '0-'+ cast([Code] as nvarchar(10))+'-'+cast([KolCode] as nvarchar(10)) as Code,[CName] as Name,+'0-0-'+cast(KolCode as nvarchar(10)) as Parent,ChieldCount=0   FROM [dbo].[tbl_Moeen] where 1=1 ";
+            var sql = "SELECT  '0-'+ cast([Code] as nvarchar(10))+'-'+cast([KolCode] as nvarchar(10)) as Code,[CName] as Name,+'0-0-'+cast(KolCode as nvarchar(10)) as Parent,ChieldCount=0   FROM [dbo].[tbl_Moeen] where 1=1 ";
             if (query.Length > 0)
             {
-                tmp += " and CName like '%" + query.Replace("'", "''") + "%' ";
+                sql += " and CName like '%" + query.Replace("'", "''") + "%' ";
             }
             // Uses the connection inherited from the base class, set by the constructor that takes
             // a connection model.
-            var dt = await db.Select(tmp);
+            var dt = await db.Select(sql);
             if (dt.Rows.Count > 0)
             {
                 return ConvertDataTable<AccountCategory>(dt);
