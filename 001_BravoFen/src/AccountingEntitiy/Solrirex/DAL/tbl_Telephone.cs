@@ -229,6 +229,10 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
             set { z_bool.m_LSTModify = true; m_LSTModify = value; }
         }
 
+        /// <summary>A DateTime modification time in the invariant ISO form the database parses; any other value as its own text.</summary>
+        internal static string ModifyTimeText(object value) =>
+            value is DateTime time ? time.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : value?.ToString();
+
 
         public string Fd3
         {
@@ -622,7 +626,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_LSTModify) {
-                strSQL += strColumns + "'" + (m_LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : m_LSTModify?.ToString()) + "'";
+                strSQL += strColumns + "'" + ModifyTimeText(m_LSTModify) + "'";
                 strColumns = " , ";
         }
 
@@ -814,7 +818,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_LSTModify)
         {
-            strSQL += SetClause + "LSTModify='" + (m_LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : m_LSTModify?.ToString()) + "'";
+            strSQL += SetClause + "LSTModify='" + ModifyTimeText(m_LSTModify) + "'";
             SetClause = " , ";
         }
 
@@ -1006,7 +1010,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_LSTModify)
         {
-            strSQL += SetClause + "LSTModify='" + (z_WhereClause.LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : z_WhereClause.LSTModify?.ToString()) + "'";
+            strSQL += SetClause + "LSTModify='" + ModifyTimeText(z_WhereClause.LSTModify) + "'";
             SetClause = " AND ";
         }
 
@@ -1215,7 +1219,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_LSTModify)
         {
-            strSQL += strWhere + "LSTModify='" + (z_WhereClause.LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : z_WhereClause.LSTModify?.ToString()) + "'";
+            strSQL += strWhere + "LSTModify='" + ModifyTimeText(z_WhereClause.LSTModify) + "'";
             strWhere = " AND ";
         }
 
@@ -1423,7 +1427,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_LSTModify)
         {
-            strSQL += strWhere + "LSTModify='" + (z_WhereClause.LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : z_WhereClause.LSTModify?.ToString()) + "'";
+            strSQL += strWhere + "LSTModify='" + ModifyTimeText(z_WhereClause.LSTModify) + "'";
             strWhere = " AND ";
         }
 

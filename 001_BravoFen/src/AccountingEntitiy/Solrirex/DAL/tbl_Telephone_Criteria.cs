@@ -397,7 +397,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL
                 m_LSTModify = value;
                 if (z_bool.m_LSTModify == true)
                 {
-                    _zWhereClause = _zWhereClause + z_sep + "LSTModify='" + (LSTModify is DateTime lstModify ? lstModify.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) : LSTModify?.ToString())?.Replace("'", "''") + "'";
+                    _zWhereClause = _zWhereClause + z_sep + "LSTModify='" + tbl_Telephone.ModifyTimeText(LSTModify)?.Replace("'", "''") + "'";
                     z_sep = " AND ";
                 }
             }
