@@ -29,7 +29,7 @@ public class SolrirexProduct : tbl_Goods
         try
         {
             // چک کردن وجود ستون OtherTAX و CPrinter
-            var othertaxExist = await db.Select(@"SELECT 1 FROM syscolumns WHERE name = 'OtherTAX' AND id = OBJECT_ID('tbl_Goods')");
+            var taxAmountColumn = await TaxAmountColumnAsync();
             var cprinterTaxExist = await db.Select(@"SELECT 1 FROM syscolumns WHERE name = 'CPrinter' AND id = OBJECT_ID('tbl_GoodsGroup')");
 
             var query = $@"SELECT [Code],
@@ -47,7 +47,7 @@ public class SolrirexProduct : tbl_Goods
                        ISNULL(DiscontPer,0) as DiscontPer,
                        ~ISNULL([IsActive],0) as IsActive,
                        ISNULL(Weight, 0 ) as Weight,
-                       {(othertaxExist.Rows.Count > 0 ? "ISNULL(OtherTAX, 0 ) as TaxAmount," : "TaxAmount=0,")}
+                       {taxAmountColumn}
                        {(cprinterTaxExist.Rows.Count > 0 ? "(select CPrinter from tbl_GoodsGroup where tbl_GoodsGroup.Code=tbl_goods.GroupCode) as CPrinter" : "CPrinter=''")}
                        FROM tbl_Goods where HaveChild=0 ";
 
@@ -243,6 +243,12 @@ COMMIT TRAN;";
         return Response;
     }
 
+    /// <summary>The TaxAmount select column: OtherTAX where tbl_Goods has that column, else 0.</summary>
+    private async Task<string> TaxAmountColumnAsync() =>
+        (await db.Select(@"SELECT 1 FROM syscolumns WHERE name = 'OtherTAX' AND id = OBJECT_ID('tbl_Goods')")).Rows.Count > 0
+            ? "ISNULL(OtherTAX, 0 ) as TaxAmount,"
+            : "TaxAmount=0,";
+
     /// <summary>
     /// Null becomes an empty string; quotes are doubled and the N prefix keeps Unicode text.
     /// </summary>
@@ -268,7 +274,7 @@ COMMIT TRAN;";
 
             // A non-numeric code becomes -1, which yields "not found" instead of an exception.
             var codeValue = long.TryParse(code, NumberStyles.Integer, CultureInfo.InvariantCulture, out var parsedCode) ? parsedCode : -1;
-            var othertaxExist = await db.Select(@"SELECT 1 FROM syscolumns WHERE name = 'OtherTAX' AND id = OBJECT_ID('tbl_Goods')");
+            var taxAmountColumn = await TaxAmountColumnAsync();
 
             var query = $@"SELECT [Code],
                        CASE WHEN ParentId>0 THEN ParentId else GroupCode END as GroupCode,
@@ -285,7 +291,7 @@ COMMIT TRAN;";
                        ISNULL(DiscontPer,0) as DiscontPer,
                        ~ISNULL([IsActive],0) as IsActive,
                        ISNULL(Weight, 0 ) as Weight,
-                       {(othertaxExist.Rows.Count > 0 ? "ISNULL(OtherTAX, 0 ) as TaxAmount," : "TaxAmount=0,")}
+                       {taxAmountColumn}
                        (select CPrinter from tbl_GoodsGroup where tbl_GoodsGroup.Code=tbl_goods.GroupCode) as CPrinter
                        FROM tbl_Goods where HaveChild=0 and Code={codeValue}";
 
