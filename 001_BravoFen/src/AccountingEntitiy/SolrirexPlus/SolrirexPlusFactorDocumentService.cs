@@ -85,7 +85,7 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
 			// The voucher number is max+1 within the fiscal year, read before any insert under an
 			// exclusive table lock held until the caller's transaction ends, so two saves running
 			// at once for the same year never read the same max.
-			var sanadNum = await GetNewSanadNumAsync(header.YearCode);
+			var sanadNum = await GetNewSanadNumAsync(_context, header.YearCode);
 			// The voucher id comes from the caller's generator, apart from the per-year number, so
 			// header and detail rows share one id before anything is saved.
 			var sanadId = await getNextSanadIdAsync();
@@ -340,10 +340,15 @@ namespace BravoFen.AccountingEntitiy.SolrirexPlus
 			return comment;
 		}
 
-		private async Task<long> GetNewSanadNumAsync(int yearCode)
+		/// <summary>
+		/// The next voucher number, max + 1 within the financial year, for invoices and payments
+		/// alike. It is read inside the caller's transaction, after taking an exclusive table lock
+		/// that is held until that transaction ends.
+		/// </summary>
+		internal static async Task<long> GetNewSanadNumAsync(SolrirexSoftDBContext context, int yearCode)
 		{
-			await _context.Database.ExecuteSqlRawAsync("SELECT TOP 0 1 FROM tbl_DocumentHeader WITH (TABLOCKX, HOLDLOCK)");
-			var maxNum = await _context.TblDocumentHeaders
+			await context.Database.ExecuteSqlRawAsync("SELECT TOP 0 1 FROM tbl_DocumentHeader WITH (TABLOCKX, HOLDLOCK)");
+			var maxNum = await context.TblDocumentHeaders
 				.Where(x => x.YearCode == yearCode)
 				.MaxAsync(x => (long?)x.SanadNum);
 			// An empty year starts at 1.

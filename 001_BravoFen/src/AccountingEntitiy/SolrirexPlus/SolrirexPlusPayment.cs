@@ -392,7 +392,7 @@ public class SolrirexPlusPayment : BaseEntity
         var customerAcc = new AccountParts(header.Kol, header.Moeen, header.Taf1, header.Taf2);
         var costCode = header.CostCode ?? 0;
         var factorComment = await BuildFactorCommentSuffixAsync(header.FactorId, header.YearCode);
-        var sanadNum = await GetNewSanadNumAsync(header.YearCode);
+        var sanadNum = await SolrirexPlusFactorDocumentService.GetNewSanadNumAsync(solrirexSoftDBContext, header.YearCode);
         var sanadId = await GetNextSequenceValueAsync("seq_DocumentID");
 
         await solrirexSoftDBContext.TblDocumentHeaders.AddAsync(
@@ -471,7 +471,7 @@ public class SolrirexPlusPayment : BaseEntity
         var customerAcc = new AccountParts(header.Kol, header.Moeen, header.Taf1, header.Taf2);
         var costCode = header.CostCode ?? 0;
         var factorComment = await BuildFactorCommentSuffixAsync(header.FactorId, header.YearCode);
-        var sanadNum = await GetNewSanadNumAsync(header.YearCode);
+        var sanadNum = await SolrirexPlusFactorDocumentService.GetNewSanadNumAsync(solrirexSoftDBContext, header.YearCode);
         var sanadId = await GetNextSequenceValueAsync("seq_DocumentID");
 
         await solrirexSoftDBContext.TblDocumentHeaders.AddAsync(
@@ -677,23 +677,6 @@ public class SolrirexPlusPayment : BaseEntity
             setting.MoeenCode ?? 0,
             setting.FirstTafasiliCode ?? 0,
             setting.SecondTafsiliCode ?? 0);
-    }
-
-    /// <summary>
-    /// The next document number is max + 1 within the financial year, with 1 for the first document
-    /// of a year. The number is read inside the caller's transaction, after taking an exclusive
-    /// table lock that is held until that transaction ends.
-    /// </summary>
-    private async Task<long> GetNewSanadNumAsync(int yearCode)
-    {
-        await solrirexSoftDBContext.Database.ExecuteSqlRawAsync(
-            "SELECT TOP 0 1 FROM tbl_DocumentHeader WITH (TABLOCKX, HOLDLOCK)");
-
-        var max = await solrirexSoftDBContext.TblDocumentHeaders
-            .Where(x => x.YearCode == yearCode)
-            .MaxAsync(x => (long?)x.SanadNum);
-
-        return (max ?? 0) + 1;
     }
 
     /// <summary>
