@@ -48,6 +48,17 @@ namespace Mono.Tests
             Assert.Equal(new[] { "0", "2" }, stores.Select(s => s.Code));
         }
 
+        [Fact]
+        public void SolrirexTelephone_SqlKeepsAnApostropheInsideItsValue()
+        {
+            var tel = new BravoFen.AccountingEntitiy.Solrirex.DAL.tbl_Telephone { CName = "O'Brien" };
+            tel.Where.CName = "D'Arcy";
+            Assert.EndsWith("VALUES (N'O''Brien')", tel.Insert());
+            Assert.EndsWith("SET CName=N'O''Brien' WHERE CName=N'D''Arcy'", tel.Update());
+            Assert.EndsWith(" WHERE CName=N'D''Arcy'", tel.Delete());
+            Assert.EndsWith(" WHERE CName=N'D''Arcy'", tel.SearchSQL());
+        }
+
         [Theory]
         [InlineData(7, 20, 5, 7, 5, true)]   // floating with a group: group code is the Moeen
         [InlineData(0, 20, 5, 20, 5, true)]  // floating without a group: first tafsili is the Moeen

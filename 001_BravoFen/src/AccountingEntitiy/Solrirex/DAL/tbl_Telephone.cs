@@ -531,27 +531,27 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         strColumns = "";
 
         if (z_bool.m_ZipCode) {
-                strSQL += strColumns + "N'" + m_ZipCode + "'";
+                strSQL += strColumns + "N'" + m_ZipCode?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Mobile) {
-                strSQL += strColumns + "N'" + m_Mobile + "'";
+                strSQL += strColumns + "N'" + m_Mobile?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Tel1) {
-                strSQL += strColumns + "N'" + m_Tel1 + "'";
+                strSQL += strColumns + "N'" + m_Tel1?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd7) {
-                strSQL += strColumns + "N'" + m_Fd7 + "'";
+                strSQL += strColumns + "N'" + m_Fd7?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd9) {
-                strSQL += strColumns + "N'" + m_Fd9 + "'";
+                strSQL += strColumns + "N'" + m_Fd9?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -561,12 +561,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Address1) {
-                strSQL += strColumns + "N'" + m_Address1 + "'";
+                strSQL += strColumns + "N'" + m_Address1?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Other) {
-                strSQL += strColumns + "N'" + m_Other + "'";
+                strSQL += strColumns + "N'" + m_Other?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -576,17 +576,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_CName) {
-                strSQL += strColumns + "N'" + m_CName + "'";
+                strSQL += strColumns + "N'" + m_CName?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_CodePost) {
-                strSQL += strColumns + "N'" + m_CodePost + "'";
+                strSQL += strColumns + "N'" + m_CodePost?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd8) {
-                strSQL += strColumns + "N'" + m_Fd8 + "'";
+                strSQL += strColumns + "N'" + m_Fd8?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -596,32 +596,32 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_CodeNat) {
-                strSQL += strColumns + "N'" + m_CodeNat + "'";
+                strSQL += strColumns + "N'" + m_CodeNat?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd4) {
-                strSQL += strColumns + "N'" + m_Fd4 + "'";
+                strSQL += strColumns + "N'" + m_Fd4?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd5) {
-                strSQL += strColumns + "N'" + m_Fd5 + "'";
+                strSQL += strColumns + "N'" + m_Fd5?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd6) {
-                strSQL += strColumns + "N'" + m_Fd6 + "'";
+                strSQL += strColumns + "N'" + m_Fd6?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_CodeEco) {
-                strSQL += strColumns + "N'" + m_CodeEco + "'";
+                strSQL += strColumns + "N'" + m_CodeEco?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd1) {
-                strSQL += strColumns + "N'" + m_Fd1 + "'";
+                strSQL += strColumns + "N'" + m_Fd1?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -631,7 +631,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Fd3) {
-                strSQL += strColumns + "N'" + m_Fd3 + "'";
+                strSQL += strColumns + "N'" + m_Fd3?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -641,32 +641,32 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Fd2) {
-                strSQL += strColumns + "N'" + m_Fd2 + "'";
+                strSQL += strColumns + "N'" + m_Fd2?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Tel) {
-                strSQL += strColumns + "N'" + m_Tel + "'";
+                strSQL += strColumns + "N'" + m_Tel?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Email) {
-                strSQL += strColumns + "N'" + m_Email + "'";
+                strSQL += strColumns + "N'" + m_Email?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd10) {
-                strSQL += strColumns + "N'" + m_Fd10 + "'";
+                strSQL += strColumns + "N'" + m_Fd10?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Address) {
-                strSQL += strColumns + "N'" + m_Address + "'";
+                strSQL += strColumns + "N'" + m_Address?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Mobile1) {
-                strSQL += strColumns + "N'" + m_Mobile1 + "'";
+                strSQL += strColumns + "N'" + m_Mobile1?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -676,7 +676,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Mobile2) {
-                strSQL += strColumns + "N'" + m_Mobile2 + "'";
+                strSQL += strColumns + "N'" + m_Mobile2?.Replace("'", "''") + "'";
                 strColumns = " , ";
         }
 
@@ -704,31 +704,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_ZipCode)
         {
-            strSQL += SetClause + "ZipCode=N'" + m_ZipCode + "'";
+            strSQL += SetClause + "ZipCode=N'" + m_ZipCode?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Mobile)
         {
-            strSQL += SetClause + "Mobile=N'" + m_Mobile + "'";
+            strSQL += SetClause + "Mobile=N'" + m_Mobile?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Tel1)
         {
-            strSQL += SetClause + "Tel1=N'" + m_Tel1 + "'";
+            strSQL += SetClause + "Tel1=N'" + m_Tel1?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd7)
         {
-            strSQL += SetClause + "Fd7=N'" + m_Fd7 + "'";
+            strSQL += SetClause + "Fd7=N'" + m_Fd7?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd9)
         {
-            strSQL += SetClause + "Fd9=N'" + m_Fd9 + "'";
+            strSQL += SetClause + "Fd9=N'" + m_Fd9?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -740,13 +740,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Address1)
         {
-            strSQL += SetClause + "Address1=N'" + m_Address1 + "'";
+            strSQL += SetClause + "Address1=N'" + m_Address1?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Other)
         {
-            strSQL += SetClause + "Other=N'" + m_Other + "'";
+            strSQL += SetClause + "Other=N'" + m_Other?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -758,19 +758,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_CName)
         {
-            strSQL += SetClause + "CName=N'" + m_CName + "'";
+            strSQL += SetClause + "CName=N'" + m_CName?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_CodePost)
         {
-            strSQL += SetClause + "CodePost=N'" + m_CodePost + "'";
+            strSQL += SetClause + "CodePost=N'" + m_CodePost?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd8)
         {
-            strSQL += SetClause + "Fd8=N'" + m_Fd8 + "'";
+            strSQL += SetClause + "Fd8=N'" + m_Fd8?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -782,37 +782,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_CodeNat)
         {
-            strSQL += SetClause + "CodeNat=N'" + m_CodeNat + "'";
+            strSQL += SetClause + "CodeNat=N'" + m_CodeNat?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd4)
         {
-            strSQL += SetClause + "Fd4=N'" + m_Fd4 + "'";
+            strSQL += SetClause + "Fd4=N'" + m_Fd4?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd5)
         {
-            strSQL += SetClause + "Fd5=N'" + m_Fd5 + "'";
+            strSQL += SetClause + "Fd5=N'" + m_Fd5?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd6)
         {
-            strSQL += SetClause + "Fd6=N'" + m_Fd6 + "'";
+            strSQL += SetClause + "Fd6=N'" + m_Fd6?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_CodeEco)
         {
-            strSQL += SetClause + "CodeEco=N'" + m_CodeEco + "'";
+            strSQL += SetClause + "CodeEco=N'" + m_CodeEco?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd1)
         {
-            strSQL += SetClause + "Fd1=N'" + m_Fd1 + "'";
+            strSQL += SetClause + "Fd1=N'" + m_Fd1?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -824,7 +824,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Fd3)
         {
-            strSQL += SetClause + "Fd3=N'" + m_Fd3 + "'";
+            strSQL += SetClause + "Fd3=N'" + m_Fd3?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -836,37 +836,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Fd2)
         {
-            strSQL += SetClause + "Fd2=N'" + m_Fd2 + "'";
+            strSQL += SetClause + "Fd2=N'" + m_Fd2?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Tel)
         {
-            strSQL += SetClause + "Tel=N'" + m_Tel + "'";
+            strSQL += SetClause + "Tel=N'" + m_Tel?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Email)
         {
-            strSQL += SetClause + "Email=N'" + m_Email + "'";
+            strSQL += SetClause + "Email=N'" + m_Email?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd10)
         {
-            strSQL += SetClause + "Fd10=N'" + m_Fd10 + "'";
+            strSQL += SetClause + "Fd10=N'" + m_Fd10?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Address)
         {
-            strSQL += SetClause + "Address=N'" + m_Address + "'";
+            strSQL += SetClause + "Address=N'" + m_Address?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Mobile1)
         {
-            strSQL += SetClause + "Mobile1=N'" + m_Mobile1 + "'";
+            strSQL += SetClause + "Mobile1=N'" + m_Mobile1?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -878,7 +878,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Mobile2)
         {
-            strSQL += SetClause + "Mobile2=N'" + m_Mobile2 + "'";
+            strSQL += SetClause + "Mobile2=N'" + m_Mobile2?.Replace("'", "''") + "'";
             SetClause = " , ";
         }
 
@@ -896,31 +896,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
             SetClause = " WHERE ";
         if (z_WhereClause.z_bool.m_ZipCode)
         {
-            strSQL += SetClause + "ZipCode=N'" + z_WhereClause.ZipCode + "'";
+            strSQL += SetClause + "ZipCode=N'" + z_WhereClause.ZipCode?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile)
         {
-            strSQL += SetClause + "Mobile=N'" + z_WhereClause.Mobile + "'";
+            strSQL += SetClause + "Mobile=N'" + z_WhereClause.Mobile?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel1)
         {
-            strSQL += SetClause + "Tel1=N'" + z_WhereClause.Tel1 + "'";
+            strSQL += SetClause + "Tel1=N'" + z_WhereClause.Tel1?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd7)
         {
-            strSQL += SetClause + "Fd7=N'" + z_WhereClause.Fd7 + "'";
+            strSQL += SetClause + "Fd7=N'" + z_WhereClause.Fd7?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd9)
         {
-            strSQL += SetClause + "Fd9=N'" + z_WhereClause.Fd9 + "'";
+            strSQL += SetClause + "Fd9=N'" + z_WhereClause.Fd9?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -932,13 +932,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Address1)
         {
-            strSQL += SetClause + "Address1=N'" + z_WhereClause.Address1 + "'";
+            strSQL += SetClause + "Address1=N'" + z_WhereClause.Address1?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Other)
         {
-            strSQL += SetClause + "Other=N'" + z_WhereClause.Other + "'";
+            strSQL += SetClause + "Other=N'" + z_WhereClause.Other?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -950,19 +950,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CName)
         {
-            strSQL += SetClause + "CName=N'" + z_WhereClause.CName + "'";
+            strSQL += SetClause + "CName=N'" + z_WhereClause.CName?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodePost)
         {
-            strSQL += SetClause + "CodePost=N'" + z_WhereClause.CodePost + "'";
+            strSQL += SetClause + "CodePost=N'" + z_WhereClause.CodePost?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd8)
         {
-            strSQL += SetClause + "Fd8=N'" + z_WhereClause.Fd8 + "'";
+            strSQL += SetClause + "Fd8=N'" + z_WhereClause.Fd8?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -974,37 +974,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CodeNat)
         {
-            strSQL += SetClause + "CodeNat=N'" + z_WhereClause.CodeNat + "'";
+            strSQL += SetClause + "CodeNat=N'" + z_WhereClause.CodeNat?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd4)
         {
-            strSQL += SetClause + "Fd4=N'" + z_WhereClause.Fd4 + "'";
+            strSQL += SetClause + "Fd4=N'" + z_WhereClause.Fd4?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd5)
         {
-            strSQL += SetClause + "Fd5=N'" + z_WhereClause.Fd5 + "'";
+            strSQL += SetClause + "Fd5=N'" + z_WhereClause.Fd5?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd6)
         {
-            strSQL += SetClause + "Fd6=N'" + z_WhereClause.Fd6 + "'";
+            strSQL += SetClause + "Fd6=N'" + z_WhereClause.Fd6?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodeEco)
         {
-            strSQL += SetClause + "CodeEco=N'" + z_WhereClause.CodeEco + "'";
+            strSQL += SetClause + "CodeEco=N'" + z_WhereClause.CodeEco?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd1)
         {
-            strSQL += SetClause + "Fd1=N'" + z_WhereClause.Fd1 + "'";
+            strSQL += SetClause + "Fd1=N'" + z_WhereClause.Fd1?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -1016,7 +1016,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd3)
         {
-            strSQL += SetClause + "Fd3=N'" + z_WhereClause.Fd3 + "'";
+            strSQL += SetClause + "Fd3=N'" + z_WhereClause.Fd3?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -1028,37 +1028,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd2)
         {
-            strSQL += SetClause + "Fd2=N'" + z_WhereClause.Fd2 + "'";
+            strSQL += SetClause + "Fd2=N'" + z_WhereClause.Fd2?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel)
         {
-            strSQL += SetClause + "Tel=N'" + z_WhereClause.Tel + "'";
+            strSQL += SetClause + "Tel=N'" + z_WhereClause.Tel?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Email)
         {
-            strSQL += SetClause + "Email=N'" + z_WhereClause.Email + "'";
+            strSQL += SetClause + "Email=N'" + z_WhereClause.Email?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd10)
         {
-            strSQL += SetClause + "Fd10=N'" + z_WhereClause.Fd10 + "'";
+            strSQL += SetClause + "Fd10=N'" + z_WhereClause.Fd10?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Address)
         {
-            strSQL += SetClause + "Address=N'" + z_WhereClause.Address + "'";
+            strSQL += SetClause + "Address=N'" + z_WhereClause.Address?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile1)
         {
-            strSQL += SetClause + "Mobile1=N'" + z_WhereClause.Mobile1 + "'";
+            strSQL += SetClause + "Mobile1=N'" + z_WhereClause.Mobile1?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -1070,7 +1070,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Mobile2)
         {
-            strSQL += SetClause + "Mobile2=N'" + z_WhereClause.Mobile2 + "'";
+            strSQL += SetClause + "Mobile2=N'" + z_WhereClause.Mobile2?.Replace("'", "''") + "'";
             SetClause = " AND ";
         }
 
@@ -1105,31 +1105,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_ZipCode)
         {
-            strSQL += strWhere + "ZipCode=N'" + z_WhereClause.ZipCode + "'";
+            strSQL += strWhere + "ZipCode=N'" + z_WhereClause.ZipCode?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile)
         {
-            strSQL += strWhere + "Mobile=N'" + z_WhereClause.Mobile + "'";
+            strSQL += strWhere + "Mobile=N'" + z_WhereClause.Mobile?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel1)
         {
-            strSQL += strWhere + "Tel1=N'" + z_WhereClause.Tel1 + "'";
+            strSQL += strWhere + "Tel1=N'" + z_WhereClause.Tel1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd7)
         {
-            strSQL += strWhere + "Fd7=N'" + z_WhereClause.Fd7 + "'";
+            strSQL += strWhere + "Fd7=N'" + z_WhereClause.Fd7?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd9)
         {
-            strSQL += strWhere + "Fd9=N'" + z_WhereClause.Fd9 + "'";
+            strSQL += strWhere + "Fd9=N'" + z_WhereClause.Fd9?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1141,13 +1141,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Address1)
         {
-            strSQL += strWhere + "Address1=N'" + z_WhereClause.Address1 + "'";
+            strSQL += strWhere + "Address1=N'" + z_WhereClause.Address1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Other)
         {
-            strSQL += strWhere + "Other=N'" + z_WhereClause.Other + "'";
+            strSQL += strWhere + "Other=N'" + z_WhereClause.Other?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1159,19 +1159,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CName)
         {
-            strSQL += strWhere + "CName=N'" + z_WhereClause.CName + "'";
+            strSQL += strWhere + "CName=N'" + z_WhereClause.CName?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodePost)
         {
-            strSQL += strWhere + "CodePost=N'" + z_WhereClause.CodePost + "'";
+            strSQL += strWhere + "CodePost=N'" + z_WhereClause.CodePost?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd8)
         {
-            strSQL += strWhere + "Fd8=N'" + z_WhereClause.Fd8 + "'";
+            strSQL += strWhere + "Fd8=N'" + z_WhereClause.Fd8?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1183,37 +1183,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CodeNat)
         {
-            strSQL += strWhere + "CodeNat=N'" + z_WhereClause.CodeNat + "'";
+            strSQL += strWhere + "CodeNat=N'" + z_WhereClause.CodeNat?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd4)
         {
-            strSQL += strWhere + "Fd4=N'" + z_WhereClause.Fd4 + "'";
+            strSQL += strWhere + "Fd4=N'" + z_WhereClause.Fd4?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd5)
         {
-            strSQL += strWhere + "Fd5=N'" + z_WhereClause.Fd5 + "'";
+            strSQL += strWhere + "Fd5=N'" + z_WhereClause.Fd5?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd6)
         {
-            strSQL += strWhere + "Fd6=N'" + z_WhereClause.Fd6 + "'";
+            strSQL += strWhere + "Fd6=N'" + z_WhereClause.Fd6?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodeEco)
         {
-            strSQL += strWhere + "CodeEco=N'" + z_WhereClause.CodeEco + "'";
+            strSQL += strWhere + "CodeEco=N'" + z_WhereClause.CodeEco?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd1)
         {
-            strSQL += strWhere + "Fd1=N'" + z_WhereClause.Fd1 + "'";
+            strSQL += strWhere + "Fd1=N'" + z_WhereClause.Fd1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1225,7 +1225,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd3)
         {
-            strSQL += strWhere + "Fd3=N'" + z_WhereClause.Fd3 + "'";
+            strSQL += strWhere + "Fd3=N'" + z_WhereClause.Fd3?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1237,37 +1237,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd2)
         {
-            strSQL += strWhere + "Fd2=N'" + z_WhereClause.Fd2 + "'";
+            strSQL += strWhere + "Fd2=N'" + z_WhereClause.Fd2?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel)
         {
-            strSQL += strWhere + "Tel=N'" + z_WhereClause.Tel + "'";
+            strSQL += strWhere + "Tel=N'" + z_WhereClause.Tel?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Email)
         {
-            strSQL += strWhere + "Email=N'" + z_WhereClause.Email + "'";
+            strSQL += strWhere + "Email=N'" + z_WhereClause.Email?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd10)
         {
-            strSQL += strWhere + "Fd10=N'" + z_WhereClause.Fd10 + "'";
+            strSQL += strWhere + "Fd10=N'" + z_WhereClause.Fd10?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Address)
         {
-            strSQL += strWhere + "Address=N'" + z_WhereClause.Address + "'";
+            strSQL += strWhere + "Address=N'" + z_WhereClause.Address?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile1)
         {
-            strSQL += strWhere + "Mobile1=N'" + z_WhereClause.Mobile1 + "'";
+            strSQL += strWhere + "Mobile1=N'" + z_WhereClause.Mobile1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1279,7 +1279,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Mobile2)
         {
-            strSQL += strWhere + "Mobile2=N'" + z_WhereClause.Mobile2 + "'";
+            strSQL += strWhere + "Mobile2=N'" + z_WhereClause.Mobile2?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1313,31 +1313,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_ZipCode)
         {
-            strSQL += strWhere + "ZipCode=N'" + z_WhereClause.ZipCode + "'";
+            strSQL += strWhere + "ZipCode=N'" + z_WhereClause.ZipCode?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile)
         {
-            strSQL += strWhere + "Mobile=N'" + z_WhereClause.Mobile + "'";
+            strSQL += strWhere + "Mobile=N'" + z_WhereClause.Mobile?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel1)
         {
-            strSQL += strWhere + "Tel1=N'" + z_WhereClause.Tel1 + "'";
+            strSQL += strWhere + "Tel1=N'" + z_WhereClause.Tel1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd7)
         {
-            strSQL += strWhere + "Fd7=N'" + z_WhereClause.Fd7 + "'";
+            strSQL += strWhere + "Fd7=N'" + z_WhereClause.Fd7?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd9)
         {
-            strSQL += strWhere + "Fd9=N'" + z_WhereClause.Fd9 + "'";
+            strSQL += strWhere + "Fd9=N'" + z_WhereClause.Fd9?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1349,13 +1349,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Address1)
         {
-            strSQL += strWhere + "Address1=N'" + z_WhereClause.Address1 + "'";
+            strSQL += strWhere + "Address1=N'" + z_WhereClause.Address1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Other)
         {
-            strSQL += strWhere + "Other=N'" + z_WhereClause.Other + "'";
+            strSQL += strWhere + "Other=N'" + z_WhereClause.Other?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1367,19 +1367,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CName)
         {
-            strSQL += strWhere + "CName=N'" + z_WhereClause.CName + "'";
+            strSQL += strWhere + "CName=N'" + z_WhereClause.CName?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodePost)
         {
-            strSQL += strWhere + "CodePost=N'" + z_WhereClause.CodePost + "'";
+            strSQL += strWhere + "CodePost=N'" + z_WhereClause.CodePost?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd8)
         {
-            strSQL += strWhere + "Fd8=N'" + z_WhereClause.Fd8 + "'";
+            strSQL += strWhere + "Fd8=N'" + z_WhereClause.Fd8?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1391,37 +1391,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CodeNat)
         {
-            strSQL += strWhere + "CodeNat=N'" + z_WhereClause.CodeNat + "'";
+            strSQL += strWhere + "CodeNat=N'" + z_WhereClause.CodeNat?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd4)
         {
-            strSQL += strWhere + "Fd4=N'" + z_WhereClause.Fd4 + "'";
+            strSQL += strWhere + "Fd4=N'" + z_WhereClause.Fd4?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd5)
         {
-            strSQL += strWhere + "Fd5=N'" + z_WhereClause.Fd5 + "'";
+            strSQL += strWhere + "Fd5=N'" + z_WhereClause.Fd5?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd6)
         {
-            strSQL += strWhere + "Fd6=N'" + z_WhereClause.Fd6 + "'";
+            strSQL += strWhere + "Fd6=N'" + z_WhereClause.Fd6?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodeEco)
         {
-            strSQL += strWhere + "CodeEco=N'" + z_WhereClause.CodeEco + "'";
+            strSQL += strWhere + "CodeEco=N'" + z_WhereClause.CodeEco?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd1)
         {
-            strSQL += strWhere + "Fd1=N'" + z_WhereClause.Fd1 + "'";
+            strSQL += strWhere + "Fd1=N'" + z_WhereClause.Fd1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1433,7 +1433,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd3)
         {
-            strSQL += strWhere + "Fd3=N'" + z_WhereClause.Fd3 + "'";
+            strSQL += strWhere + "Fd3=N'" + z_WhereClause.Fd3?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1445,37 +1445,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd2)
         {
-            strSQL += strWhere + "Fd2=N'" + z_WhereClause.Fd2 + "'";
+            strSQL += strWhere + "Fd2=N'" + z_WhereClause.Fd2?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel)
         {
-            strSQL += strWhere + "Tel=N'" + z_WhereClause.Tel + "'";
+            strSQL += strWhere + "Tel=N'" + z_WhereClause.Tel?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Email)
         {
-            strSQL += strWhere + "Email=N'" + z_WhereClause.Email + "'";
+            strSQL += strWhere + "Email=N'" + z_WhereClause.Email?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd10)
         {
-            strSQL += strWhere + "Fd10=N'" + z_WhereClause.Fd10 + "'";
+            strSQL += strWhere + "Fd10=N'" + z_WhereClause.Fd10?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Address)
         {
-            strSQL += strWhere + "Address=N'" + z_WhereClause.Address + "'";
+            strSQL += strWhere + "Address=N'" + z_WhereClause.Address?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile1)
         {
-            strSQL += strWhere + "Mobile1=N'" + z_WhereClause.Mobile1 + "'";
+            strSQL += strWhere + "Mobile1=N'" + z_WhereClause.Mobile1?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
@@ -1487,7 +1487,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Mobile2)
         {
-            strSQL += strWhere + "Mobile2=N'" + z_WhereClause.Mobile2 + "'";
+            strSQL += strWhere + "Mobile2=N'" + z_WhereClause.Mobile2?.Replace("'", "''") + "'";
             strWhere = " AND ";
         }
 
