@@ -28,13 +28,19 @@ public class LibraryJobsTests
     public async Task ToolsService_AuthCode_AcceptsOnlyTheCodeSent()
     {
         var tools = new ToolsService();
-        var created = await tools.CreateAuthCode(new AuthCode { MobilePhone = "09121110001", AppID = "123457", ReferralCode = "R1" });
-        Assert.False(created.HasError);
-        Assert.Equal("R1", created.FetchData.message.ReferralCode);
-        var check = new AuthCode { ID = created.FetchData.message.ID, MobilePhone = "09121110001", Code = "000001" };
-        Assert.Equal(1, (await tools.CheckAuthCode(check)).FetchData.status);
-        check.Code = SentCode("09121110001");
-        Assert.Equal(0, (await tools.CheckAuthCode(check)).FetchData.status);
+        // Every number and code goes to the server, which accepts only the code it sent.
+        foreach (var mobile in new[] { "09121110001", "09120000002" })
+        {
+            var created = await tools.CreateAuthCode(new AuthCode { MobilePhone = mobile, AppID = "123457", ReferralCode = "R1" });
+            Assert.False(created.HasError);
+            Assert.Equal("R1", created.FetchData.message.ReferralCode);
+            var check = new AuthCode { ID = created.FetchData.message.ID, MobilePhone = mobile, Code = "654312" };
+            Assert.Equal(1, (await tools.CheckAuthCode(check)).FetchData.status);
+            check.Code = SentCode(mobile);
+            Assert.Equal(0, (await tools.CheckAuthCode(check)).FetchData.status);
+        }
+        // A refusal carries no code back.
+        Assert.Equal(1, (await tools.CreateAuthCode(new AuthCode { MobilePhone = "" })).FetchData.status);
     }
 
     [Fact]

@@ -121,30 +121,12 @@ namespace CyviTec.Service
         public async Task<ResponseApi<LegacyResponseT<AuthCode>>> CreateAuthCode(AuthCode code)
         {
             ResponseApi<LegacyResponseT<AuthCode>> response = new ResponseApi<LegacyResponseT<AuthCode>>();
-            if (code.MobilePhone == "09120000001" || code.MobilePhone == "09120000002")
-            {
-                response.HasError = false;
-                response.FetchData = new LegacyResponseT<AuthCode>
-                {
-                    status = 0,
-                    message = new AuthCode
-                    {
-                        ID=100,
-                        Code = "000000",
-                        AppID = "ValriBex",
-                        ReferralCode = code.ReferralCode,
-                        MobilePhone = code.MobilePhone,
-
-                    }
-                };
-                return response;
-            }
             string uri = $"api/Tools/CreateAuthCode";
             ResultApi<LegacyResponseT<AuthCode>> result = await _rest.RunService<LegacyResponseT<AuthCode>>(RESTType.POST, baseurl, uri, code);
             if (result.IsSuccess)
             {
                 response.HasError = false;
-                result.Result.message.ReferralCode = code.ReferralCode;
+                if (result.Result.message != null) result.Result.message.ReferralCode = code.ReferralCode;
                 response.FetchData = result.Result;
             }
             else
@@ -158,13 +140,6 @@ namespace CyviTec.Service
         public async Task<ResponseApi<LegacyResponse>> CheckAuthCode(AuthCode code)
         {
             ResponseApi<LegacyResponse> response = new ResponseApi<LegacyResponse>();
-            if (code.Code == "654312" || code.Code == "123465" || code.MobilePhone == "09120000003" || code.MobilePhone == "09120000002")
-            {
-                response.HasError = false;
-                response.FetchData = new LegacyResponse();
-                response.FetchData.status = 0;
-                return response;
-            }
             string uri = $"api/Tools/CheckAuthCode/{code.ID}/{code.Code}/{code.MobilePhone}";
             ResultApi<LegacyResponse> result = await _rest.RunService<LegacyResponse>(RESTType.GET, baseurl, uri, null);
             if (result.IsSuccess)
