@@ -4,6 +4,7 @@ using BrateRio.Services;
 using BravoFen.Domains.Accounts;
 using BravoFen.Services;
 using DevExpress.XtraEditors;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Xunit;
 using static Mono.Tests.BrateRioUi;
@@ -62,6 +63,35 @@ public class BrateRioSyncTests : IClassFixture<CrmStandIn>
         Assert.Subset(onCrm, codes.Where(c => c.Length > 0).ToHashSet());
         Assert.Equal(2, log.Count(m => m.StartsWith("موفق — کل ")));
         Assert.StartsWith("آخرین سینک موفق: ", lastSync);
+    }
+
+    [Fact]
+    public void Sync_MarksOnlyTheRowsItSent()
+    {
+        var accounts = AccountService.With(_svc.GetAccountingConnection());
+        var group = accounts.FetchPersonGroups("").Result.Response.First();
+        var name = "Late " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        Assert.False(accounts.InsertPerson(new NewPersonInput { Name = name, KolCode = group.KolCode, GroupCode = group.GroupCode, Mobile = "0936" + name.Substring(5) }).Result.HasError);
+        object Value(object row, string property) => TypeDescriptor.GetProperties(row)[property].GetValue(row);
+        void Tick(object row) => TypeDescriptor.GetProperties(row)["Selected"].SetValue(row, true);
+        var lateMarked = true;
+        Run(async () =>
+        {
+            var form = new FrmSyncCustomers();
+            form.Show();
+            var load = Get<SimpleButton>(form, "btnLoad");
+            load.PerformClick();
+            await Until(() => load.Enabled);
+            var rows = Get<System.Collections.IList>(form, "_rows").Cast<object>().ToList();
+            var late = rows.First(r => (string)Value(r, "Name") == name);
+            Tick(rows.First(r => (string)Value(r, "Name") != name));
+            var sync = Get<SimpleButton>(form, "btnSync");
+            sync.PerformClick();
+            Tick(late); // ticked while the sync is under way
+            await Until(() => sync.Enabled);
+            lateMarked = (bool)Value(late, "OnCrm");
+        });
+        Assert.False(lateMarked);
     }
 
     [Theory]

@@ -145,7 +145,9 @@ public partial class FrmSyncCustomers : JJDevBaseForm
             {
                 var onCrm = string.Equals(result.Status, "completed", StringComparison.OrdinalIgnoreCase)
                     ? null : await _crm.FetchAllCustomerLookupAccCodesAsync();
-                foreach (var row in _rows.Where(r => r.Selected && (onCrm == null || onCrm.Contains(r.Code))))
+                // Only the rows sent are marked: a row ticked while the sync ran was not in the batch.
+                var sent = new HashSet<Account>(batch);
+                foreach (var row in _rows.Where(r => sent.Contains(_byCode[r.Code]) && (onCrm == null || onCrm.Contains(r.Code))))
                 {
                     row.OnCrm = true;
                     row.CrmState = "همگام‌شده";

@@ -183,7 +183,9 @@ public class FrmSyncProducts : JJDevBaseForm
             {
                 var onCrm = string.Equals(result.Status, "completed", StringComparison.OrdinalIgnoreCase)
                     ? null : await _crm.FetchAllProductLookupAccCodesAsync();
-                foreach (var row in _rows.Where(r => r.Selected && (onCrm == null || onCrm.Contains(r.Code))))
+                // Only the rows sent are marked: a row ticked while the sync ran was not in the batch.
+                var sent = new HashSet<Product>(batch);
+                foreach (var row in _rows.Where(r => sent.Contains(_byCode[r.Code]) && (onCrm == null || onCrm.Contains(r.Code))))
                 {
                     row.OnCrm = true;
                     row.CrmState = "همگام‌شده";
