@@ -53,10 +53,9 @@ namespace BravoFen
             Connection = new OleDbConnection(_connectionString);
         }
         /// <summary>
-        /// async void cannot be awaited, so the connection may still be opening when this returns
-        /// and exceptions are not observable by the caller.
+        /// Opens the connection if it is closed; the caller awaits it, and a failure reaches the caller.
         /// </summary>
-        public async void OpenAsync()
+        public async Task OpenAsync()
         {
             if (Connection.State == ConnectionState.Closed)
             {
