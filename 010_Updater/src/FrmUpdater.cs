@@ -735,7 +735,7 @@ namespace Updater
                 string shortcutePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory) + "\\" + linkName + ".lnk";
 
                 // ساخت میانبر با Windows Script Host
-                dynamic shell = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
+                dynamic shell = new IWshRuntimeLibrary.WshShell();
                 dynamic shortcut = shell.CreateShortcut(shortcutePath);
                 shortcut.Description = description;
                 shortcut.TargetPath = targetExePath;
