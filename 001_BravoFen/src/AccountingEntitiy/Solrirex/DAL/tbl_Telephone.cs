@@ -531,27 +531,27 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         strColumns = "";
 
         if (z_bool.m_ZipCode) {
-                strSQL += strColumns + "N'" + m_ZipCode?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_ZipCode) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Mobile) {
-                strSQL += strColumns + "N'" + m_Mobile?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Mobile) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Tel1) {
-                strSQL += strColumns + "N'" + m_Tel1?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Tel1) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd7) {
-                strSQL += strColumns + "N'" + m_Fd7?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd7) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd9) {
-                strSQL += strColumns + "N'" + m_Fd9?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd9) + "'";
                 strColumns = " , ";
         }
 
@@ -561,12 +561,12 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Address1) {
-                strSQL += strColumns + "N'" + m_Address1?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Address1) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Other) {
-                strSQL += strColumns + "N'" + m_Other?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Other) + "'";
                 strColumns = " , ";
         }
 
@@ -576,17 +576,17 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_CName) {
-                strSQL += strColumns + "N'" + m_CName?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_CName) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_CodePost) {
-                strSQL += strColumns + "N'" + m_CodePost?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_CodePost) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd8) {
-                strSQL += strColumns + "N'" + m_Fd8?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd8) + "'";
                 strColumns = " , ";
         }
 
@@ -596,32 +596,32 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_CodeNat) {
-                strSQL += strColumns + "N'" + m_CodeNat?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_CodeNat) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd4) {
-                strSQL += strColumns + "N'" + m_Fd4?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd4) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd5) {
-                strSQL += strColumns + "N'" + m_Fd5?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd5) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd6) {
-                strSQL += strColumns + "N'" + m_Fd6?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd6) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_CodeEco) {
-                strSQL += strColumns + "N'" + m_CodeEco?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_CodeEco) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd1) {
-                strSQL += strColumns + "N'" + m_Fd1?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd1) + "'";
                 strColumns = " , ";
         }
 
@@ -631,7 +631,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Fd3) {
-                strSQL += strColumns + "N'" + m_Fd3?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd3) + "'";
                 strColumns = " , ";
         }
 
@@ -641,32 +641,32 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Fd2) {
-                strSQL += strColumns + "N'" + m_Fd2?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd2) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Tel) {
-                strSQL += strColumns + "N'" + m_Tel?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Tel) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Email) {
-                strSQL += strColumns + "N'" + m_Email?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Email) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Fd10) {
-                strSQL += strColumns + "N'" + m_Fd10?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Fd10) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Address) {
-                strSQL += strColumns + "N'" + m_Address?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Address) + "'";
                 strColumns = " , ";
         }
 
         if (z_bool.m_Mobile1) {
-                strSQL += strColumns + "N'" + m_Mobile1?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Mobile1) + "'";
                 strColumns = " , ";
         }
 
@@ -676,7 +676,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
         }
 
         if (z_bool.m_Mobile2) {
-                strSQL += strColumns + "N'" + m_Mobile2?.Replace("'", "''") + "'";
+                strSQL += strColumns + "N'" + SqlText.Escape(m_Mobile2) + "'";
                 strColumns = " , ";
         }
 
@@ -704,31 +704,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_ZipCode)
         {
-            strSQL += SetClause + "ZipCode=N'" + m_ZipCode?.Replace("'", "''") + "'";
+            strSQL += SetClause + "ZipCode=N'" + SqlText.Escape(m_ZipCode) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Mobile)
         {
-            strSQL += SetClause + "Mobile=N'" + m_Mobile?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Mobile=N'" + SqlText.Escape(m_Mobile) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Tel1)
         {
-            strSQL += SetClause + "Tel1=N'" + m_Tel1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Tel1=N'" + SqlText.Escape(m_Tel1) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd7)
         {
-            strSQL += SetClause + "Fd7=N'" + m_Fd7?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd7=N'" + SqlText.Escape(m_Fd7) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd9)
         {
-            strSQL += SetClause + "Fd9=N'" + m_Fd9?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd9=N'" + SqlText.Escape(m_Fd9) + "'";
             SetClause = " , ";
         }
 
@@ -740,13 +740,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Address1)
         {
-            strSQL += SetClause + "Address1=N'" + m_Address1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Address1=N'" + SqlText.Escape(m_Address1) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Other)
         {
-            strSQL += SetClause + "Other=N'" + m_Other?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Other=N'" + SqlText.Escape(m_Other) + "'";
             SetClause = " , ";
         }
 
@@ -758,19 +758,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_CName)
         {
-            strSQL += SetClause + "CName=N'" + m_CName?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CName=N'" + SqlText.Escape(m_CName) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_CodePost)
         {
-            strSQL += SetClause + "CodePost=N'" + m_CodePost?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CodePost=N'" + SqlText.Escape(m_CodePost) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd8)
         {
-            strSQL += SetClause + "Fd8=N'" + m_Fd8?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd8=N'" + SqlText.Escape(m_Fd8) + "'";
             SetClause = " , ";
         }
 
@@ -782,37 +782,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_CodeNat)
         {
-            strSQL += SetClause + "CodeNat=N'" + m_CodeNat?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CodeNat=N'" + SqlText.Escape(m_CodeNat) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd4)
         {
-            strSQL += SetClause + "Fd4=N'" + m_Fd4?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd4=N'" + SqlText.Escape(m_Fd4) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd5)
         {
-            strSQL += SetClause + "Fd5=N'" + m_Fd5?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd5=N'" + SqlText.Escape(m_Fd5) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd6)
         {
-            strSQL += SetClause + "Fd6=N'" + m_Fd6?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd6=N'" + SqlText.Escape(m_Fd6) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_CodeEco)
         {
-            strSQL += SetClause + "CodeEco=N'" + m_CodeEco?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CodeEco=N'" + SqlText.Escape(m_CodeEco) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd1)
         {
-            strSQL += SetClause + "Fd1=N'" + m_Fd1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd1=N'" + SqlText.Escape(m_Fd1) + "'";
             SetClause = " , ";
         }
 
@@ -824,7 +824,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Fd3)
         {
-            strSQL += SetClause + "Fd3=N'" + m_Fd3?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd3=N'" + SqlText.Escape(m_Fd3) + "'";
             SetClause = " , ";
         }
 
@@ -836,37 +836,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Fd2)
         {
-            strSQL += SetClause + "Fd2=N'" + m_Fd2?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd2=N'" + SqlText.Escape(m_Fd2) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Tel)
         {
-            strSQL += SetClause + "Tel=N'" + m_Tel?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Tel=N'" + SqlText.Escape(m_Tel) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Email)
         {
-            strSQL += SetClause + "Email=N'" + m_Email?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Email=N'" + SqlText.Escape(m_Email) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Fd10)
         {
-            strSQL += SetClause + "Fd10=N'" + m_Fd10?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd10=N'" + SqlText.Escape(m_Fd10) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Address)
         {
-            strSQL += SetClause + "Address=N'" + m_Address?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Address=N'" + SqlText.Escape(m_Address) + "'";
             SetClause = " , ";
         }
 
         if (z_bool.m_Mobile1)
         {
-            strSQL += SetClause + "Mobile1=N'" + m_Mobile1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Mobile1=N'" + SqlText.Escape(m_Mobile1) + "'";
             SetClause = " , ";
         }
 
@@ -878,7 +878,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_bool.m_Mobile2)
         {
-            strSQL += SetClause + "Mobile2=N'" + m_Mobile2?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Mobile2=N'" + SqlText.Escape(m_Mobile2) + "'";
             SetClause = " , ";
         }
 
@@ -896,31 +896,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
             SetClause = " WHERE ";
         if (z_WhereClause.z_bool.m_ZipCode)
         {
-            strSQL += SetClause + "ZipCode=N'" + z_WhereClause.ZipCode?.Replace("'", "''") + "'";
+            strSQL += SetClause + "ZipCode=N'" + SqlText.Escape(z_WhereClause.ZipCode) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile)
         {
-            strSQL += SetClause + "Mobile=N'" + z_WhereClause.Mobile?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Mobile=N'" + SqlText.Escape(z_WhereClause.Mobile) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel1)
         {
-            strSQL += SetClause + "Tel1=N'" + z_WhereClause.Tel1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Tel1=N'" + SqlText.Escape(z_WhereClause.Tel1) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd7)
         {
-            strSQL += SetClause + "Fd7=N'" + z_WhereClause.Fd7?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd7=N'" + SqlText.Escape(z_WhereClause.Fd7) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd9)
         {
-            strSQL += SetClause + "Fd9=N'" + z_WhereClause.Fd9?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd9=N'" + SqlText.Escape(z_WhereClause.Fd9) + "'";
             SetClause = " AND ";
         }
 
@@ -932,13 +932,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Address1)
         {
-            strSQL += SetClause + "Address1=N'" + z_WhereClause.Address1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Address1=N'" + SqlText.Escape(z_WhereClause.Address1) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Other)
         {
-            strSQL += SetClause + "Other=N'" + z_WhereClause.Other?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Other=N'" + SqlText.Escape(z_WhereClause.Other) + "'";
             SetClause = " AND ";
         }
 
@@ -950,19 +950,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CName)
         {
-            strSQL += SetClause + "CName=N'" + z_WhereClause.CName?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CName=N'" + SqlText.Escape(z_WhereClause.CName) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodePost)
         {
-            strSQL += SetClause + "CodePost=N'" + z_WhereClause.CodePost?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CodePost=N'" + SqlText.Escape(z_WhereClause.CodePost) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd8)
         {
-            strSQL += SetClause + "Fd8=N'" + z_WhereClause.Fd8?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd8=N'" + SqlText.Escape(z_WhereClause.Fd8) + "'";
             SetClause = " AND ";
         }
 
@@ -974,37 +974,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CodeNat)
         {
-            strSQL += SetClause + "CodeNat=N'" + z_WhereClause.CodeNat?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CodeNat=N'" + SqlText.Escape(z_WhereClause.CodeNat) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd4)
         {
-            strSQL += SetClause + "Fd4=N'" + z_WhereClause.Fd4?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd4=N'" + SqlText.Escape(z_WhereClause.Fd4) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd5)
         {
-            strSQL += SetClause + "Fd5=N'" + z_WhereClause.Fd5?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd5=N'" + SqlText.Escape(z_WhereClause.Fd5) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd6)
         {
-            strSQL += SetClause + "Fd6=N'" + z_WhereClause.Fd6?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd6=N'" + SqlText.Escape(z_WhereClause.Fd6) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodeEco)
         {
-            strSQL += SetClause + "CodeEco=N'" + z_WhereClause.CodeEco?.Replace("'", "''") + "'";
+            strSQL += SetClause + "CodeEco=N'" + SqlText.Escape(z_WhereClause.CodeEco) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd1)
         {
-            strSQL += SetClause + "Fd1=N'" + z_WhereClause.Fd1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd1=N'" + SqlText.Escape(z_WhereClause.Fd1) + "'";
             SetClause = " AND ";
         }
 
@@ -1016,7 +1016,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd3)
         {
-            strSQL += SetClause + "Fd3=N'" + z_WhereClause.Fd3?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd3=N'" + SqlText.Escape(z_WhereClause.Fd3) + "'";
             SetClause = " AND ";
         }
 
@@ -1028,37 +1028,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd2)
         {
-            strSQL += SetClause + "Fd2=N'" + z_WhereClause.Fd2?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd2=N'" + SqlText.Escape(z_WhereClause.Fd2) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel)
         {
-            strSQL += SetClause + "Tel=N'" + z_WhereClause.Tel?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Tel=N'" + SqlText.Escape(z_WhereClause.Tel) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Email)
         {
-            strSQL += SetClause + "Email=N'" + z_WhereClause.Email?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Email=N'" + SqlText.Escape(z_WhereClause.Email) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd10)
         {
-            strSQL += SetClause + "Fd10=N'" + z_WhereClause.Fd10?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Fd10=N'" + SqlText.Escape(z_WhereClause.Fd10) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Address)
         {
-            strSQL += SetClause + "Address=N'" + z_WhereClause.Address?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Address=N'" + SqlText.Escape(z_WhereClause.Address) + "'";
             SetClause = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile1)
         {
-            strSQL += SetClause + "Mobile1=N'" + z_WhereClause.Mobile1?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Mobile1=N'" + SqlText.Escape(z_WhereClause.Mobile1) + "'";
             SetClause = " AND ";
         }
 
@@ -1070,7 +1070,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Mobile2)
         {
-            strSQL += SetClause + "Mobile2=N'" + z_WhereClause.Mobile2?.Replace("'", "''") + "'";
+            strSQL += SetClause + "Mobile2=N'" + SqlText.Escape(z_WhereClause.Mobile2) + "'";
             SetClause = " AND ";
         }
 
@@ -1105,31 +1105,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_ZipCode)
         {
-            strSQL += strWhere + "ZipCode=N'" + z_WhereClause.ZipCode?.Replace("'", "''") + "'";
+            strSQL += strWhere + "ZipCode=N'" + SqlText.Escape(z_WhereClause.ZipCode) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile)
         {
-            strSQL += strWhere + "Mobile=N'" + z_WhereClause.Mobile?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Mobile=N'" + SqlText.Escape(z_WhereClause.Mobile) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel1)
         {
-            strSQL += strWhere + "Tel1=N'" + z_WhereClause.Tel1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Tel1=N'" + SqlText.Escape(z_WhereClause.Tel1) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd7)
         {
-            strSQL += strWhere + "Fd7=N'" + z_WhereClause.Fd7?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd7=N'" + SqlText.Escape(z_WhereClause.Fd7) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd9)
         {
-            strSQL += strWhere + "Fd9=N'" + z_WhereClause.Fd9?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd9=N'" + SqlText.Escape(z_WhereClause.Fd9) + "'";
             strWhere = " AND ";
         }
 
@@ -1141,13 +1141,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Address1)
         {
-            strSQL += strWhere + "Address1=N'" + z_WhereClause.Address1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Address1=N'" + SqlText.Escape(z_WhereClause.Address1) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Other)
         {
-            strSQL += strWhere + "Other=N'" + z_WhereClause.Other?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Other=N'" + SqlText.Escape(z_WhereClause.Other) + "'";
             strWhere = " AND ";
         }
 
@@ -1159,19 +1159,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CName)
         {
-            strSQL += strWhere + "CName=N'" + z_WhereClause.CName?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CName=N'" + SqlText.Escape(z_WhereClause.CName) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodePost)
         {
-            strSQL += strWhere + "CodePost=N'" + z_WhereClause.CodePost?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CodePost=N'" + SqlText.Escape(z_WhereClause.CodePost) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd8)
         {
-            strSQL += strWhere + "Fd8=N'" + z_WhereClause.Fd8?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd8=N'" + SqlText.Escape(z_WhereClause.Fd8) + "'";
             strWhere = " AND ";
         }
 
@@ -1183,37 +1183,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CodeNat)
         {
-            strSQL += strWhere + "CodeNat=N'" + z_WhereClause.CodeNat?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CodeNat=N'" + SqlText.Escape(z_WhereClause.CodeNat) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd4)
         {
-            strSQL += strWhere + "Fd4=N'" + z_WhereClause.Fd4?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd4=N'" + SqlText.Escape(z_WhereClause.Fd4) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd5)
         {
-            strSQL += strWhere + "Fd5=N'" + z_WhereClause.Fd5?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd5=N'" + SqlText.Escape(z_WhereClause.Fd5) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd6)
         {
-            strSQL += strWhere + "Fd6=N'" + z_WhereClause.Fd6?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd6=N'" + SqlText.Escape(z_WhereClause.Fd6) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodeEco)
         {
-            strSQL += strWhere + "CodeEco=N'" + z_WhereClause.CodeEco?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CodeEco=N'" + SqlText.Escape(z_WhereClause.CodeEco) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd1)
         {
-            strSQL += strWhere + "Fd1=N'" + z_WhereClause.Fd1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd1=N'" + SqlText.Escape(z_WhereClause.Fd1) + "'";
             strWhere = " AND ";
         }
 
@@ -1225,7 +1225,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd3)
         {
-            strSQL += strWhere + "Fd3=N'" + z_WhereClause.Fd3?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd3=N'" + SqlText.Escape(z_WhereClause.Fd3) + "'";
             strWhere = " AND ";
         }
 
@@ -1237,37 +1237,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd2)
         {
-            strSQL += strWhere + "Fd2=N'" + z_WhereClause.Fd2?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd2=N'" + SqlText.Escape(z_WhereClause.Fd2) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel)
         {
-            strSQL += strWhere + "Tel=N'" + z_WhereClause.Tel?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Tel=N'" + SqlText.Escape(z_WhereClause.Tel) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Email)
         {
-            strSQL += strWhere + "Email=N'" + z_WhereClause.Email?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Email=N'" + SqlText.Escape(z_WhereClause.Email) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd10)
         {
-            strSQL += strWhere + "Fd10=N'" + z_WhereClause.Fd10?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd10=N'" + SqlText.Escape(z_WhereClause.Fd10) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Address)
         {
-            strSQL += strWhere + "Address=N'" + z_WhereClause.Address?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Address=N'" + SqlText.Escape(z_WhereClause.Address) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile1)
         {
-            strSQL += strWhere + "Mobile1=N'" + z_WhereClause.Mobile1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Mobile1=N'" + SqlText.Escape(z_WhereClause.Mobile1) + "'";
             strWhere = " AND ";
         }
 
@@ -1279,7 +1279,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Mobile2)
         {
-            strSQL += strWhere + "Mobile2=N'" + z_WhereClause.Mobile2?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Mobile2=N'" + SqlText.Escape(z_WhereClause.Mobile2) + "'";
             strWhere = " AND ";
         }
 
@@ -1313,31 +1313,31 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_ZipCode)
         {
-            strSQL += strWhere + "ZipCode=N'" + z_WhereClause.ZipCode?.Replace("'", "''") + "'";
+            strSQL += strWhere + "ZipCode=N'" + SqlText.Escape(z_WhereClause.ZipCode) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile)
         {
-            strSQL += strWhere + "Mobile=N'" + z_WhereClause.Mobile?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Mobile=N'" + SqlText.Escape(z_WhereClause.Mobile) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel1)
         {
-            strSQL += strWhere + "Tel1=N'" + z_WhereClause.Tel1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Tel1=N'" + SqlText.Escape(z_WhereClause.Tel1) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd7)
         {
-            strSQL += strWhere + "Fd7=N'" + z_WhereClause.Fd7?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd7=N'" + SqlText.Escape(z_WhereClause.Fd7) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd9)
         {
-            strSQL += strWhere + "Fd9=N'" + z_WhereClause.Fd9?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd9=N'" + SqlText.Escape(z_WhereClause.Fd9) + "'";
             strWhere = " AND ";
         }
 
@@ -1349,13 +1349,13 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Address1)
         {
-            strSQL += strWhere + "Address1=N'" + z_WhereClause.Address1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Address1=N'" + SqlText.Escape(z_WhereClause.Address1) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Other)
         {
-            strSQL += strWhere + "Other=N'" + z_WhereClause.Other?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Other=N'" + SqlText.Escape(z_WhereClause.Other) + "'";
             strWhere = " AND ";
         }
 
@@ -1367,19 +1367,19 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CName)
         {
-            strSQL += strWhere + "CName=N'" + z_WhereClause.CName?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CName=N'" + SqlText.Escape(z_WhereClause.CName) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodePost)
         {
-            strSQL += strWhere + "CodePost=N'" + z_WhereClause.CodePost?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CodePost=N'" + SqlText.Escape(z_WhereClause.CodePost) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd8)
         {
-            strSQL += strWhere + "Fd8=N'" + z_WhereClause.Fd8?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd8=N'" + SqlText.Escape(z_WhereClause.Fd8) + "'";
             strWhere = " AND ";
         }
 
@@ -1391,37 +1391,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_CodeNat)
         {
-            strSQL += strWhere + "CodeNat=N'" + z_WhereClause.CodeNat?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CodeNat=N'" + SqlText.Escape(z_WhereClause.CodeNat) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd4)
         {
-            strSQL += strWhere + "Fd4=N'" + z_WhereClause.Fd4?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd4=N'" + SqlText.Escape(z_WhereClause.Fd4) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd5)
         {
-            strSQL += strWhere + "Fd5=N'" + z_WhereClause.Fd5?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd5=N'" + SqlText.Escape(z_WhereClause.Fd5) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd6)
         {
-            strSQL += strWhere + "Fd6=N'" + z_WhereClause.Fd6?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd6=N'" + SqlText.Escape(z_WhereClause.Fd6) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_CodeEco)
         {
-            strSQL += strWhere + "CodeEco=N'" + z_WhereClause.CodeEco?.Replace("'", "''") + "'";
+            strSQL += strWhere + "CodeEco=N'" + SqlText.Escape(z_WhereClause.CodeEco) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd1)
         {
-            strSQL += strWhere + "Fd1=N'" + z_WhereClause.Fd1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd1=N'" + SqlText.Escape(z_WhereClause.Fd1) + "'";
             strWhere = " AND ";
         }
 
@@ -1433,7 +1433,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd3)
         {
-            strSQL += strWhere + "Fd3=N'" + z_WhereClause.Fd3?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd3=N'" + SqlText.Escape(z_WhereClause.Fd3) + "'";
             strWhere = " AND ";
         }
 
@@ -1445,37 +1445,37 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Fd2)
         {
-            strSQL += strWhere + "Fd2=N'" + z_WhereClause.Fd2?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd2=N'" + SqlText.Escape(z_WhereClause.Fd2) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Tel)
         {
-            strSQL += strWhere + "Tel=N'" + z_WhereClause.Tel?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Tel=N'" + SqlText.Escape(z_WhereClause.Tel) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Email)
         {
-            strSQL += strWhere + "Email=N'" + z_WhereClause.Email?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Email=N'" + SqlText.Escape(z_WhereClause.Email) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Fd10)
         {
-            strSQL += strWhere + "Fd10=N'" + z_WhereClause.Fd10?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Fd10=N'" + SqlText.Escape(z_WhereClause.Fd10) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Address)
         {
-            strSQL += strWhere + "Address=N'" + z_WhereClause.Address?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Address=N'" + SqlText.Escape(z_WhereClause.Address) + "'";
             strWhere = " AND ";
         }
 
         if (z_WhereClause.z_bool.m_Mobile1)
         {
-            strSQL += strWhere + "Mobile1=N'" + z_WhereClause.Mobile1?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Mobile1=N'" + SqlText.Escape(z_WhereClause.Mobile1) + "'";
             strWhere = " AND ";
         }
 
@@ -1487,7 +1487,7 @@ namespace BravoFen.AccountingEntitiy.Solrirex.DAL {
 
         if (z_WhereClause.z_bool.m_Mobile2)
         {
-            strSQL += strWhere + "Mobile2=N'" + z_WhereClause.Mobile2?.Replace("'", "''") + "'";
+            strSQL += strWhere + "Mobile2=N'" + SqlText.Escape(z_WhereClause.Mobile2) + "'";
             strWhere = " AND ";
         }
 
